@@ -1,0 +1,5 @@
+/// <summary>
+/// An empty class with no members or behaviour.
+/// </summary>
+public class GeneralSharingiOSBridge {
+}
