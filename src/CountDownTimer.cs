@@ -10,6 +10,7 @@ using System;
 using System.Collections;
 using System.Numerics;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 
 public class CountDownTimer : MonoBehaviour {
     public static CountDownTimer instance;

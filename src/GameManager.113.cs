@@ -8,22 +8,7 @@ using UnityEngine.Analytics;
 
 public partial class GameManager : MonoBehaviour
 {
-    public GameObject storePopUp;
-    public GameObject raisePopup;
-    System.Numerics.BigInteger mynumber;
-    System.Numerics.BigInteger trmplevel;
-    System.Numerics.BigInteger tempprice;
-    System.Numerics.BigInteger mynumberEvent;
-    int gamescore;
 
-    public UILabel gameScoreLabel;
-    public UILabel raisePopupLabel;
-    public GameObject[] raisePopupSprites;
-    public UILabel[] territoriesLevel;
-    public UILabel[] territoriesPrice;
-    public UILabel[] territoriesBenifit;
-    public UISprite[] territoriesTransperntBox;
-    string territorytotal;
     public void TunisTunisiaClick()
     {
         if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice27")))

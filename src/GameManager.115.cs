@@ -1,4 +1,6 @@
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
+using Quaternion = UnityEngine.Quaternion;
 using UnityEngine.UI;
 using Prime31;
 using System.Numerics;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using UnityEngine.Analytics;
 using System.Numerics;
 using Prime31;

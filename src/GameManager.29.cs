@@ -1,4 +1,6 @@
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
+using Vector2 = UnityEngine.Vector2;
 using UnityEngine.UI;
 using System.Text;
 using I2.Loc;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using System.Collections;
 using System.Numerics;
 public partial class GameManager : MonoBehaviour

@@ -1,5 +1,6 @@
 using TMPro;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using UnityEngine.SceneManagement;
 using UI = UnityEngine.UI;
 using I2.Loc;
@@ -8,7 +9,6 @@ using System.Text;
 using System;
 using Assets.Code.GooglePlay;
 using Assets.Code.IOS;
-using Utils;
 using UnityEngine.Events;
 using UnityEngine.Advertisements;
 using Prime31;

@@ -8,25 +8,10 @@ public partial class GameManager : MonoBehaviour
 
     #region missions
 
-    public GameObject missionsIcon;
-    public GameObject missionsPopup;
-    public GameObject missionPopup;
-    public GameObject missionsmission;
-    public GameObject missionsReward;
-    public GameObject missionWaitObject;
-    public GameObject missionClaimBtn;
-    public GameObject missionOpenBtn;
-    public GameObject missionPlayRewardObject;
-    public GameObject missionRewardObject;
 
-    int gamescore;
 
-    public UI2DSpriteAnimation missionPlayReward;
-    public UILabel missionrewardLabel;
 
-    public GameObject[] missionsRewards;
 
-    public UILabel[] missionPriceLabel;
 
 
 
@@ -59,6 +44,24 @@ public partial class GameManager : MonoBehaviour
             PlayerPrefs.SetInt("rewardfirsttime", 1);
         }
 
+    }
+
+    public void commonMissions()
+    {
+        for (int n = 1; n <= 38; n++)
+        {
+            if (PlayerPrefs.GetInt("completedmission" + n) == 0)
+            {
+                for (int k = 0; k < 3; k++)
+                {
+                    missionLabel[k].gameObject.GetComponent<I2.Loc.Localize>().Term = "Missions/mission" + n + "task" + (k + 1);
+                    bool done = PlayerPrefs.GetInt("completedmission" + n + "task" + (k + 1)) == 1;
+                    missionCorrect[k].gameObject.SetActive(done);
+                    missionSkipBtn[k].SetActive(!done);
+                }
+                break;
+            }
+        }
     }
 
     IEnumerator missionPopupClose(float wait)

@@ -2,6 +2,7 @@ using System.Numerics;
 using I2.Loc;
 using P31RestKit;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using UnityEngine.Analytics;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

@@ -5,16 +5,7 @@ using BigInteger = System.Numerics.BigInteger;
 
 public partial class GameManager : MonoBehaviour
 {
-    public GameObject bongmenupopup;
-    public UILabel bongTotalValueLabel;
-    public UILabel[] territoriesLevel;
-    public UILabel[] territoriesPrice;
-    public UILabel[] OperationsPrice;
 
-    public UILabel[] PrestigeLevelPercent;
-    public UILabel[] PrestigePrice;
-    public UISprite[] PrestigeBar;
-    bool bongMenu1Bool, bongMenu2Bool, bongMenu3Bool, bongMenu4Bool, bongMenu5Bool, bongMenu6Bool,bongMenu7Bool;
 
 
 

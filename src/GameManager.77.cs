@@ -8,18 +8,6 @@ using I2.Loc;
 
 public partial class GameManager : MonoBehaviour
 {
-    public GameObject storePopUp;
-    BigInteger mynumber;
-    BigInteger mynumberEvent;
-    int gamescore = 0;
-    public UILabel gameScoreLabel;
-    public UILabel[] reputationLevel;
-    public UILabel[] reputationPrice;
-    public UILabel[] reputationBenifit;
-    public UILabel[] reputationBenifitPerClick;
-    public UISprite[] reputationTransperntBox;
-    public UISprite[] reputationLock;
-    string tatalreput;
 
     public void MainstreamSellerClick()
     {
