@@ -203,7 +203,7 @@ public partial class GameManager : MonoBehaviour
         missionsClickTimer[7]++;
         if (touchonlycount >= 60)
         {
-            if (missionsClickTimer[7] >= 20 && PlayerPrefs.GetInt("completed61") == 0)
+            if (missionsClickTimer[7] <= 20 && PlayerPrefs.GetInt("completed61") == 0)
             {
                 PlayerPrefs.SetInt("completedmission21task2", 1);
                 CancelInvoke("commonmissionelevenaga");
