@@ -23,8 +23,9 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Coroutine> routines = new List<Coroutine>();
         static readonly List<Timer> timers = new List<Timer>();
+        static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
         static readonly List<MonoBehaviour> loaded = new List<MonoBehaviour>();
-        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
         /// <summary>True while the scene is being set up: added scripts wait for EndLoading to wake.</summary>
         public static bool Loading { get; set; }
@@ -40,6 +41,7 @@ namespace UnityEngine
         public static void Reset()
         {
             objects.Clear();
+            scripts.Clear();
             routines.Clear();
             timers.Clear();
             loaded.Clear();
@@ -124,6 +126,7 @@ namespace UnityEngine
 
         internal static void Added(MonoBehaviour b)
         {
+            scripts.Add(b);
             if (Loading) loaded.Add(b);
             else if (b.gameObject.activeInHierarchy) Wake(b);
         }
@@ -172,8 +175,12 @@ namespace UnityEngine
             foreach (Component c in source.components.Skip(1))
             {
                 var twin = (Component)c.Copy();
-                if (twin is MonoBehaviour b) b.awoken = b.started = false;
                 copy.Attach(twin);
+                if (twin is MonoBehaviour b)
+                {
+                    b.awoken = b.started = false;
+                    scripts.Add(b);
+                }
             }
             foreach (Transform child in source.transform.children.ToArray())
                 Clone(child.gameObject, copy.transform);
@@ -204,6 +211,7 @@ namespace UnityEngine
         static void Forget(Component c)
         {
             c.destroyed = true;
+            scripts.Remove(c as MonoBehaviour);
             routines.RemoveAll(r => r.owner == c);
             timers.RemoveAll(t => t.owner == c);
         }
@@ -211,14 +219,7 @@ namespace UnityEngine
         /// <summary>Calls a script's method by name, as the engine sends its messages; null where it has none.</summary>
         public static object Call(MonoBehaviour b, string method, params object[] args)
         {
-            var key = (b.GetType(), method);
-            if (!methods.TryGetValue(key, out MethodInfo m))
-            {
-                for (Type t = b.GetType(); m == null && t != null; t = t.BaseType)
-                    m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                        .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
-                methods[key] = m;
-            }
+            MethodInfo m = Find(b, method, args.Length);
             if (m == null) return null;
             try
             {
@@ -229,6 +230,19 @@ namespace UnityEngine
                 Console.Error.WriteLine(e.InnerException);
                 return null;
             }
+        }
+
+        static MethodInfo Find(MonoBehaviour b, string method, int count)
+        {
+            var key = (b.GetType(), method, count);
+            if (!methods.TryGetValue(key, out MethodInfo m))
+            {
+                for (Type t = b.GetType(); m == null && t != null; t = t.BaseType)
+                    m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                        .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == count);
+                methods[key] = m;
+            }
+            return m;
         }
 
         /// <summary>Sends a message to every awake script on a shown object.</summary>
@@ -255,15 +269,14 @@ namespace UnityEngine
 
         static MonoBehaviour[] Live()
         {
-            return objects.ToArray().Where(o => o.activeInHierarchy)
-                .SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.awoken).ToArray();
+            return scripts.Where(b => b.awoken && b.gameObject.activeInHierarchy).ToArray();
         }
 
         /// <summary>One frame: Start for new scripts, Update for all, then due Invoke calls and coroutines.</summary>
         public static void Frame()
         {
             GameTime += FrameSeconds;
-            MonoBehaviour[] live = Live().Where(b => b.enabled).ToArray();
+            MonoBehaviour[] live = Live().Where(b => b.enabled && (Find(b, "Start", 0) ?? Find(b, "Update", 0)) != null).ToArray();
             foreach (MonoBehaviour b in live)
                 if (!b.started && !b.destroyed)
                 {
