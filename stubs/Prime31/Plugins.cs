@@ -54,7 +54,6 @@ namespace Prime31
 
     public static class AdMob
     {
-#pragma warning disable CS0067
         public static event Action receivedAdEvent;
         public static event Action<string> failedToReceiveAdEvent;
         public static event Action interstitialReceivedAdEvent;
@@ -64,7 +63,6 @@ namespace Prime31
         public static event Action rewardBasedAdReceivedEvent;
         public static event Action<string> rewardBasedAdFailedEvent;
         public static event Action<string, float> rewardBasedAdRewardedUserEvent;
-#pragma warning restore CS0067
 
         public static void requestInterstitial(string androidAdUnitId, string iOSAdUnitId)
         {

@@ -1,0 +1,26 @@
+using UnityEngine;
+using Xunit;
+
+public class EditLayoutTests
+{
+    [Fact]
+    public void ADraggedPieceKeepsItsPlaceOnceConfirmed()
+    {
+        GameManager game = NewGame.Start();
+        PlayerPrefs.SetInt("gamelevel", 3);
+        PlayerPrefs.SetInt("didedittutorialfinish", 1);
+        Program.Run("EditClick");
+        Assert.True(game.ExitLayout.activeSelf);
+
+        Program.Run("tap movable1");
+        Assert.True(game.EditMenu.activeSelf);
+        Assert.True(game.tempmovableBool[0]);
+        Program.Run("EditMenuMoveClick");
+        Program.Run("drag movable1 100 50");
+        Program.Run("EditMenuOkayClick");
+
+        Assert.Equal(100f, PlayerPrefs.GetFloat("movableX1"));
+        Assert.Equal(50f, PlayerPrefs.GetFloat("movableY1"));
+        Assert.Equal(100f, game.activateobjects[0].transform.localPosition.x);
+    }
+}
