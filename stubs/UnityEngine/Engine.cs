@@ -193,10 +193,10 @@ namespace UnityEngine
             if (obj is GameObject go)
             {
                 if (go.activeInHierarchy) Activated(go, false);
+                go.destroyed = true;
                 foreach (Transform child in go.transform.children.ToArray())
                     Destroy(child.gameObject);
                 go.transform.parent = null;
-                go.destroyed = true;
                 objects.Remove(go);
                 foreach (Component c in go.components) Forget(c);
             }
