@@ -19,15 +19,18 @@ public static class Program
             ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "idle-game", "playerprefs.json");
         PlayerPrefs.Load();
         Scene.Load();
-        var screen = new ScreenWatch();
+        Print();
         string line;
-        while ((line = Console.ReadLine()) != null && Run(line.Trim()))
-        {
-            foreach (string change in screen.Changes().Concat(Engine.Said)) Console.WriteLine(change);
-            Engine.Said.Clear();
-            if (Application.quitRequested) break;
-        }
+        while (!Application.quitRequested && (line = Console.ReadLine()) != null && Run(line.Trim()))
+            Print();
         Engine.Quit();
+    }
+
+    /// <summary>What changed on screen since it was last printed, then the stand-ins' own lines.</summary>
+    static void Print()
+    {
+        foreach (string change in Scene.Watch.Changes().Concat(Engine.Said)) Console.WriteLine(change);
+        Engine.Said.Clear();
     }
 
     /// <summary>Runs one command; false where it is quit.</summary>
@@ -107,11 +110,15 @@ public static class Program
 }
 
 /// <summary>
-/// The scene as the engine would load it: one blank object for each of the game's singletons,
-/// their inspector fields filled, Awake on each in order, then OnApplicationFocus(true) as at launch.
+/// The scene as the engine would load it: one blank object for each of the game's singletons, the
+/// edit pieces and the pigeon, their inspector fields filled, Awake on each in order, then
+/// OnApplicationFocus(true) as at launch and the first frame, so every Start has run before any input.
 /// </summary>
 public static class Scene
 {
+    /// <summary>The screen as it was watched from the blank scene that the fill made.</summary>
+    public static ScreenWatch Watch { get; private set; }
+
     public static IEnumerable<Type> Singletons()
     {
         Type[] types = typeof(GameManager).Assembly.GetTypes();
@@ -131,10 +138,39 @@ public static class Scene
         Engine.Reset();
         Engine.Loading = true;
         MonoBehaviour[] scripts = Singletons().Select(t => Engine.AddToScene(new GameObject(t.Name), t)).ToArray();
-        foreach (MonoBehaviour script in scripts) Engine.Fill(script);
+        MonoBehaviour[] parts = Parts((GameManager)scripts[0], scripts.OfType<DragMoveObjects>().Single()).ToArray();
+        foreach (MonoBehaviour script in scripts.Concat(parts)) Engine.Fill(script);
+        Watch = new ScreenWatch();
         Engine.EndLoading();
         Engine.Broadcast("OnApplicationFocus", true);
+        Engine.Frame();
         return GameManager.instance;
+    }
+
+    /// <summary>
+    /// The scene objects that several fields share: activateobjects[i] is the edit piece movable{i+1}
+    /// (GameManager.88.cs takes DragMove{i+1} from it; each DragMoveN finds its piece by that name),
+    /// which carries that DragMove, DragMoveObjects' field for it, and its collider and sprite
+    /// (activateobjectsBC[i], activateobjectsUI2D[i]); pegionObject carries birdArrival.
+    /// </summary>
+    static IEnumerable<MonoBehaviour> Parts(GameManager game, DragMoveObjects drag)
+    {
+        game.activateobjects = new GameObject[Engine.SceneArrayLength];
+        game.activateobjectsBC = new BoxCollider[Engine.SceneArrayLength];
+        game.activateobjectsUI2D = new UI2DSprite[Engine.SceneArrayLength];
+        for (int i = 0; i < 22; i++)
+        {
+            GameObject piece = game.activateobjects[i] = new GameObject("movable" + (i + 1));
+            piece.SetActive(false);
+            MonoBehaviour move = Engine.AddToScene(piece, Type.GetType("DragMove" + (i + 1) + ", " + typeof(GameManager).Assembly.FullName));
+            typeof(DragMoveObjects).GetField("activateobjects" + i).SetValue(drag, move);
+            game.activateobjectsBC[i] = piece.AddComponent<BoxCollider>();
+            game.activateobjectsUI2D[i] = Engine.AddToScene<UI2DSprite>(piece);
+            yield return move;
+        }
+        game.pegionObject = new GameObject("pegionObject");
+        game.pegionObject.SetActive(false);
+        yield return Engine.AddToScene<birdArrival>(game.pegionObject);
     }
 }
 

@@ -28,7 +28,7 @@ public partial class GameManager : MonoBehaviour
                 bongPercentageValueIncrement);
             PrestigeLevelPercent[0].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue0").ToString() + "%";
 
-            PlayerPrefs.SetInt("perclick", PlayerPrefs.GetInt("perclick") + PlayerPrefs.GetInt("bongPercentageValue0"));
+            PlayerPrefs.SetInt("perclick", PlayerPrefs.GetInt("perclick") + 5);
 
             PrestigeBar[0].gameObject.SetActive(false);
             PrestigeBar[0].gameObject.SetActive(true);
@@ -124,7 +124,7 @@ public partial class GameManager : MonoBehaviour
                 bongPercentageValueIncrement);
             PrestigeLevelPercent[3].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue3").ToString() + "%";
 
-            PlayerPrefs.SetInt("persecond", PlayerPrefs.GetInt("persecond") + PlayerPrefs.GetInt("bongPercentageValue3"));
+            PlayerPrefs.SetInt("persecond", PlayerPrefs.GetInt("persecond") + 5);
 
             PrestigeBar[3].gameObject.SetActive(false);
             PrestigeBar[3].gameObject.SetActive(true);

@@ -26,6 +26,7 @@ namespace UnityEngine
         static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
         static readonly List<MonoBehaviour> loaded = new List<MonoBehaviour>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+        static bool paused;
 
         /// <summary>True while the scene is being set up: added scripts wait for EndLoading to wake.</summary>
         public static bool Loading { get; set; }
@@ -48,6 +49,7 @@ namespace UnityEngine
             Said.Clear();
             GameTime = 0;
             Loading = false;
+            paused = false;
             Input.EndFrame();
             Input.pointerOver = null;
             Application.quitRequested = false;
@@ -77,23 +79,24 @@ namespace UnityEngine
         /// Gives each empty public field of a scene script what the scene would: a blank object named
         /// after the field (the owner's class before it, unless the owner is GameManager). One made for
         /// a GameObject field starts hidden; one made for a component field starts shown, and a script
-        /// made so is filled in turn. An array gets 64 elements.
+        /// made so is filled in turn. An array gets 64 elements; an array that the scene set-up gave
+        /// has its empty elements filled.
         /// </summary>
         public static void Fill(Component owner)
         {
             string prefix = owner is GameManager ? "" : owner.GetType().Name + ".";
             foreach (FieldInfo field in owner.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (field.GetValue(owner) != null) continue;
                 Type type = field.FieldType;
                 if (type.IsArray)
                 {
-                    Array array = Array.CreateInstance(type.GetElementType(), SceneArrayLength);
+                    var array = (Array)field.GetValue(owner) ?? Array.CreateInstance(type.GetElementType(), SceneArrayLength);
                     for (int i = 0; i < array.Length && !type.GetElementType().IsValueType; i++)
-                        array.SetValue(Blank(type.GetElementType(), prefix + field.Name + "[" + i + "]"), i);
+                        if (array.GetValue(i) == null)
+                            array.SetValue(Blank(type.GetElementType(), prefix + field.Name + "[" + i + "]"), i);
                     field.SetValue(owner, array);
                 }
-                else
+                else if (field.GetValue(owner) == null)
                 {
                     field.SetValue(owner, Blank(type, prefix + field.Name));
                 }
@@ -254,15 +257,17 @@ namespace UnityEngine
         /// <summary>The app goes to the background (true) or comes back; PlayerPrefs are written on the way out.</summary>
         public static void Pause(bool paused)
         {
+            Engine.paused = paused;
             if (paused) Broadcast("OnApplicationFocus", false);
             Broadcast("OnApplicationPause", paused);
             if (!paused) Broadcast("OnApplicationFocus", true);
             if (paused) PlayerPrefs.Save();
         }
 
-        /// <summary>The game ends: PlayerPrefs are written.</summary>
+        /// <summary>The game ends: the app goes to the background first, then PlayerPrefs are written.</summary>
         public static void Quit()
         {
+            if (!paused) Pause(true);
             Broadcast("OnApplicationQuit");
             PlayerPrefs.Save();
         }

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -31,5 +32,49 @@ public class StartTests
 
         Program.Run("tap WeedPacket");
         Assert.Equal("15000", NewGame.Score);
+    }
+
+    [Fact]
+    public void AButtonSentFirstRunsAfterEveryStart()
+    {
+        PlayerPrefs.FilePath = null;
+        PlayerPrefs.Load();
+        Scene.Load();
+
+        Program.Run("StudentClick");
+        Assert.Equal("14600", NewGame.Score);
+    }
+
+    [Fact]
+    public void QuittingPassesThroughTheBackgroundSoTheFarmStampIsTheQuitTime()
+    {
+        string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        NewGame.Start(file);
+        DateTime before = DateTime.Now;
+        Assert.False(Program.Run("quit"));
+        Engine.Quit();
+
+        PlayerPrefs.Load();
+        File.Delete(file);
+        Assert.InRange(DateTime.FromBinary(long.Parse(PlayerPrefs.GetString("sysString"))), before, DateTime.Now);
+    }
+
+    [Fact]
+    public void TheChosenLanguageIsTheSavedGames()
+    {
+        string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        NewGame.Start(file);
+        Program.Run("frenchClick");
+        Engine.Quit();
+
+        GameManager game = NewGame.Start();
+        Program.Run("languagePopUpClick");
+        Assert.True(game.LanguageTransperntBox[0].gameObject.activeSelf);
+
+        game = NewGame.Start(file);
+        File.Delete(file);
+        Program.Run("languagePopUpClick");
+        Assert.True(game.LanguageTransperntBox[4].gameObject.activeSelf);
+        Assert.False(game.LanguageTransperntBox[0].gameObject.activeSelf);
     }
 }
