@@ -40,6 +40,8 @@ public class BongPerkTests
         Assert.Equal(5, PlayerPrefs.GetInt("totalbongs"));
         Assert.Equal(10, PlayerPrefs.GetInt("bongPercentageValue0"));
         Assert.Equal(15, PlayerPrefs.GetInt("bongPriceValue0"));
+        Assert.Equal(10, PlayerPrefs.GetInt("perclick"));
+        Assert.EndsWith(" + 10%", game.terrotoryLabel.text);
 
         Program.Run("PersitageClose");
         BigInteger score = BigInteger.Parse(NewGame.Score);
