@@ -162,7 +162,7 @@ public static class Scene
         {
             GameObject piece = game.activateobjects[i] = new GameObject("movable" + (i + 1));
             piece.SetActive(false);
-            MonoBehaviour move = Engine.AddToScene(piece, Type.GetType("DragMove" + (i + 1) + ", " + typeof(GameManager).Assembly.FullName));
+            MonoBehaviour move = Engine.AddToScene(piece, typeof(GameManager).Assembly.GetType("DragMove" + (i + 1)));
             typeof(DragMoveObjects).GetField("activateobjects" + i).SetValue(drag, move);
             game.activateobjectsBC[i] = piece.AddComponent<BoxCollider>();
             game.activateobjectsUI2D[i] = Engine.AddToScene<UI2DSprite>(piece);
