@@ -369,5 +369,10 @@ namespace UnityEngine
         {
             timers.RemoveAll(t => t.owner == owner && t.method == method);
         }
+
+        internal static bool HasTimer(MonoBehaviour owner, string method)
+        {
+            return timers.Exists(t => t.owner == owner && t.method == method);
+        }
     }
 }

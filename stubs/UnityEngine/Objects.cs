@@ -205,6 +205,11 @@ namespace UnityEngine
             Engine.StopRoutines(this, methodName);
         }
 
+        public void StopAllCoroutines()
+        {
+            Engine.StopRoutines(this, null);
+        }
+
         public void Invoke(string methodName, float time)
         {
             Engine.AddTimer(this, methodName, time, -1);
@@ -218,6 +223,11 @@ namespace UnityEngine
         public void CancelInvoke(string methodName)
         {
             Engine.CancelTimers(this, methodName);
+        }
+
+        public bool IsInvoking(string methodName)
+        {
+            return Engine.HasTimer(this, methodName);
         }
     }
 
