@@ -19,6 +19,7 @@ public class CountDownTimer : MonoBehaviour {
     private DateTime oldDate;
     private int totaltimeDivide;
     public bool activatetimer = false;
+    private bool resumeFromPause = true;
     BigInteger tempcapacityperhrs;
     BigInteger tempcapacityperhrs1;
 
@@ -59,12 +60,14 @@ public class CountDownTimer : MonoBehaviour {
 
     private void OnApplicationPause(bool isGamePause) {
         if (isGamePause) {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus) {
-        if (isGameFocus) {
+        if (isGameFocus && resumeFromPause) {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }
@@ -83,6 +86,9 @@ public class CountDownTimer : MonoBehaviour {
                     tempmynumber2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue2").ToString()));
 
                     tempmynumber3 = BigInteger.Divide(tempmynumber2, BigInteger.Parse("100"));
+                }
+                else {
+                    tempmynumber3 = BigInteger.Zero;
                 }
 
                 // Per-minute income is totalhrs / 60, truncated. Example: totalhrs 6000,
