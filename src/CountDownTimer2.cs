@@ -11,6 +11,7 @@ public class CountDownTimer2 : MonoBehaviour
     DateTime oldDate;
     int value;
     public bool activatetimer;
+    private bool resumeFromPause = true;
     public int counterValue = 20;
     public UILabel storeVideoLabel;
 
@@ -65,6 +66,7 @@ public class CountDownTimer2 : MonoBehaviour
 
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
 
@@ -76,8 +78,9 @@ public class CountDownTimer2 : MonoBehaviour
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
 
             GoToMaximize();
         }
