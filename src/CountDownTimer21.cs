@@ -104,6 +104,7 @@ deactive.SetActive(true);
         yield return new WaitForSeconds(1);
         counterValue -= 1;
         PlayerPrefs.SetInt("blackmarket5timer", counterValue);
+        GoToMinimize();
         StartCoroutine("StartCounter");
     }
 
