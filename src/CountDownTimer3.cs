@@ -12,6 +12,7 @@ public class CountDownTimer3 : MonoBehaviour
     int value;
     public UILabel storeVideoLabel;
     public bool activatetimer;
+    private bool resumeFromPause = true;
 
     void Awake()
     {
@@ -57,14 +58,16 @@ public class CountDownTimer3 : MonoBehaviour
     {
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }
