@@ -64,12 +64,13 @@ public partial class GameManager : MonoBehaviour
 
 				PlayerPrefs.SetString ("territoriesBenifit" + "26", trmplevelTotal2.ToString ());
 
-				BigInteger trmptotal2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26"));
+				BigInteger trmptotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26"));
+				BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
 				BigInteger temp1 = BigInteger.Multiply (trmplevelTotal, BigInteger.Parse ("200"));
 				BigInteger temp2 = BigInteger.Divide (temp1, BigInteger.Parse ("100"));
-				BigInteger temp3 = BigInteger.Subtract (temp2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit" + "26")));
+				BigInteger temp3 = BigInteger.Subtract (trmptotal2, trmptotalOld);
 				BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -98,12 +99,13 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + "26", trmplevelTotal2.ToString());
 
-                BigInteger trmptotal2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26"));
+                BigInteger trmptotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26"));
+                BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
                 BigInteger temp1 = BigInteger.Multiply(trmplevelTotal, BigInteger.Parse("200"));
                 BigInteger temp2 = BigInteger.Divide(temp1, BigInteger.Parse("100"));
-                BigInteger temp3 = BigInteger.Subtract(temp2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
+                BigInteger temp3 = BigInteger.Subtract(trmptotal2, trmptotalOld);
                 BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -132,12 +134,13 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + "26", trmplevelTotal2.ToString());
 
-                BigInteger trmptotal2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26"));
+                BigInteger trmptotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26"));
+                BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
                 BigInteger temp1 = BigInteger.Multiply(trmplevelTotal, BigInteger.Parse("300"));
                 BigInteger temp2 = BigInteger.Divide(temp1, BigInteger.Parse("100"));
-                BigInteger temp3 = BigInteger.Subtract(temp2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
+                BigInteger temp3 = BigInteger.Subtract(trmptotal2, trmptotalOld);
                 BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -166,12 +169,13 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + "26", trmplevelTotal2.ToString());
 
-                BigInteger trmptotal2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26"));
+                BigInteger trmptotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26"));
+                BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
                 BigInteger temp1 = BigInteger.Multiply(trmplevelTotal, BigInteger.Parse("500"));
                 BigInteger temp2 = BigInteger.Divide(temp1, BigInteger.Parse("100"));
-                BigInteger temp3 = BigInteger.Subtract(temp2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
+                BigInteger temp3 = BigInteger.Subtract(trmptotal2, trmptotalOld);
                 BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -200,12 +204,13 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + "26", trmplevelTotal2.ToString());
 
-                BigInteger trmptotal2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26"));
+                BigInteger trmptotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26"));
+                BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
                 BigInteger temp1 = BigInteger.Multiply(trmplevelTotal, BigInteger.Parse("300"));
                 BigInteger temp2 = BigInteger.Divide(temp1, BigInteger.Parse("100"));
-                BigInteger temp3 = BigInteger.Subtract(temp2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
+                BigInteger temp3 = BigInteger.Subtract(trmptotal2, trmptotalOld);
                 BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -234,12 +239,13 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + "26", trmplevelTotal2.ToString());
 
-                BigInteger trmptotal2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26"));
+                BigInteger trmptotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + "26"));
+                BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
                 BigInteger temp1 = BigInteger.Multiply(trmplevelTotal, BigInteger.Parse("300"));
                 BigInteger temp2 = BigInteger.Divide(temp1, BigInteger.Parse("100"));
-                BigInteger temp3 = BigInteger.Subtract(temp2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
+                BigInteger temp3 = BigInteger.Subtract(trmptotal2, trmptotalOld);
                 BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
