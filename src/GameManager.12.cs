@@ -63,11 +63,11 @@ public partial class GameManager : MonoBehaviour {
 		for (int i = 0; i < 22; i++) {
 			if (tempmovableBool [i]) {
 				if (!tempmovableBoolSC) {
-					tempmovableSC [i] = 1;
+					tempmovableSC [i] = (tempmovableSC [i] < 0) ? 1 : -1;
 					activateobjects [i].transform.localScale = new Vector3 (tempmovableSC [i], 1f, 1f);
 					tempmovableBoolSC = true;
 				} else if(tempmovableBoolSC) {
-					tempmovableSC [i] = -1;
+					tempmovableSC [i] = (tempmovableSC [i] < 0) ? 1 : -1;
 					activateobjects [i].transform.localScale = new Vector3 (tempmovableSC [i], 1f, 1f);
 					tempmovableBoolSC = false;
 				}
