@@ -628,7 +628,13 @@ public partial class GameManager : MonoBehaviour
 			BigInteger counk2 = BigInteger.Divide (counk, BigInteger.Parse ("100"));
 			BigInteger counk3 = BigInteger.Parse (PlayerPrefs.GetString ("eventscore")) + counk2;
 			PlayerPrefs.SetString ("eventscore", counk3.ToString());
-			// The labels are computed directly after the two boosts. For example, a score of 2000
+			// Score label format chosen by length.
+			if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
+				gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString ("gamescore"));
+			} else {
+				gameScoreLabel.text = "$ " + Calculations (PlayerPrefs.GetString ("gamescore"));
+			}
+			// The labels are computed after the two boosts. For example, a score of 2000
 			// becomes 2600, and each label is 2600*150/100 = 3900.
 			BigInteger count5 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("150"));
 			BigInteger count6 = BigInteger.Divide (count5, BigInteger.Parse ("100"));
