@@ -23,6 +23,10 @@ public void eventResultBtnClick() {
         eventResultBool[0] = false;
     }
     else if (eventResultBool[1] == true) {
+        if (IsInvoking("eventpersec")) {
+            perseceventtimer = perseceventtimertarget;
+            eventpersec();
+        }
         PlayerPrefs.SetString("eventmoneypersec", "15");
         PlayerPrefs.SetInt("eventmoneypersecactive", 1);
         InvokeRepeating("eventpersec", 1f, 1f);
