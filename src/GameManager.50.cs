@@ -91,6 +91,8 @@ public partial class GameManager : MonoBehaviour
             BigInteger total_Hrs = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit27"));
             PlayerPrefs.SetString("totalcapacity", total_Hrs.ToString());
 
+            commonlabeloperationvalues();
+
             BigInteger operationsBenifit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit27")) + BigInteger.Parse("400000000000000000000000");
             PlayerPrefs.SetString("operationsBenifit27", operationsBenifit.ToString());
             OperationsBenifit[27].text = Calculations(PlayerPrefs.GetString("operationsBenifit27"));
