@@ -1455,11 +1455,10 @@ public partial class GameManager : MonoBehaviour
 
             else if (PlayerPrefs.GetInt("restart35Click") == 1 && PlayerPrefs.GetInt("restart20Click") == 1 && PlayerPrefs.GetInt("restart5Click") == 1 && PlayerPrefs.GetInt("restart26Click") == 1 && PlayerPrefs.GetInt("restart11Click") == 1 && PlayerPrefs.GetInt("restart32Click") == 1 && PlayerPrefs.GetInt("restart17Click") == 1 && PlayerPrefs.GetInt("restart2Click") == 1 && PlayerPrefs.GetInt("restart23Click") == 1 && PlayerPrefs.GetInt("restart1Click") == 1)
             {
-                // Runs only when all ten restart flags equal exactly 1. The prestige popup was
-                // already opened above, so the completion popup appears along with it. It shows
-                // the score and level labels, while the tier labels and buttons keep whatever the
-                // last call set. If every flag is nonzero but one is not 1, no branch runs and the
-                // completion popup stays hidden.
+                // Runs only when all ten restart flags equal exactly 1. The prestige popup opened
+                // above is closed again, so only the completion popup is shown. If every flag is
+                // nonzero but one is not 1, no branch runs and the completion popup stays hidden.
+                presstigePopUP.SetActive(false);
                 prestigeCompletePopup.SetActive(true);
             }
         }
