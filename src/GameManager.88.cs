@@ -429,8 +429,8 @@ public partial class GameManager : MonoBehaviour
 
             #region operationsPriceBong
             PlayerPrefs.SetString("operationsPriceBong0", "400");
-            PlayerPrefs.SetString("operationsPriceBong2", "780");
-            PlayerPrefs.SetString("operationsPriceBong1", "1200");
+            PlayerPrefs.SetString("operationsPriceBong1", "780");
+            PlayerPrefs.SetString("operationsPriceBong2", "1200");
             PlayerPrefs.SetString("operationsPriceBong3", "6500");
             PlayerPrefs.SetString("operationsPriceBong4", "13200");
             PlayerPrefs.SetString("operationsPriceBong5", "50000");
@@ -1802,7 +1802,7 @@ public partial class GameManager : MonoBehaviour
 							deal2noauto.SetActive (true);
 							deal21noauto.SetActive (false);
 							deal22noauto.SetActive (true);
-							deal22noauto.transform.localPosition = new Vector3 (0f, 170f, 0f);
+							deal22noauto.transform.localPosition = new Vector3 (0f, -170f, 0f);
                             specialDealLabel.gameObject.GetComponent<Localize>().Term = "InApp  Deals/specialdeal";
 
 						}
