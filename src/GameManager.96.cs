@@ -70,15 +70,15 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit7", Benifitpercentage.ToString());
 
-                BigInteger att3 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7"));
+                BigInteger att3Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7"));
+                BigInteger att3 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
                 PlayerPrefs.SetString("territoriesTotal7", att3.ToString());
 
 
                 BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel, BigInteger.Parse("150"));
                 BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
-                //gotta subtract the original benifit
-                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(Rlevel150prcentage2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
+                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att3, att3Old);
 
                 BigInteger att2 = BigInteger.Parse(territorytotal) + Rlevel150prcentage150;
                 PlayerPrefs.SetString("territorytotal", att2.ToString());
@@ -111,15 +111,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit7", Benifitpercentage.ToString());
 
-                BigInteger att4 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7"));
+                BigInteger att4Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7"));
+                BigInteger att4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
                 PlayerPrefs.SetString("territoriesTotal7", att4.ToString());
 
 
                 BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel2, BigInteger.Parse("150"));
                 BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
-                //gotta subtract the original benifit
-                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(Rlevel150prcentage2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
+                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att4, att4Old);
 
                 BigInteger att2 = BigInteger.Parse(territorytotal) + Rlevel150prcentage150;
                 PlayerPrefs.SetString("territorytotal", att2.ToString());
@@ -152,15 +152,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit7", Benifitpercentage.ToString());
 
-                BigInteger att4 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7"));
+                BigInteger att4Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7"));
+                BigInteger att4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
                 PlayerPrefs.SetString("territoriesTotal7", att4.ToString());
 
 
                 BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel2, BigInteger.Parse("200"));
                 BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
-                //gotta subtract the original benifit
-                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(Rlevel150prcentage2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
+                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att4, att4Old);
 
                 BigInteger att2 = BigInteger.Parse(territorytotal) + Rlevel150prcentage150;
                 PlayerPrefs.SetString("territorytotal", att2.ToString());
@@ -192,15 +192,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit7", Benifitpercentage.ToString());
 
-                BigInteger att4 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7"));
+                BigInteger att4Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7"));
+                BigInteger att4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
                 PlayerPrefs.SetString("territoriesTotal7", att4.ToString());
 
 
                 BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel2, BigInteger.Parse("400"));
                 BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
-                //gotta subtract the original benifit
-                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(Rlevel150prcentage2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
+                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att4, att4Old);
 
                 BigInteger att2 = BigInteger.Parse(territorytotal) + Rlevel150prcentage150;
                 PlayerPrefs.SetString("territorytotal", att2.ToString());
@@ -232,15 +232,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit7", Benifitpercentage.ToString());
 
-                BigInteger att4 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7"));
+                BigInteger att4Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7"));
+                BigInteger att4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
                 PlayerPrefs.SetString("territoriesTotal7", att4.ToString());
 
 
                 BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel2, BigInteger.Parse("130"));
                 BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
-                //gotta subtract the original benifit
-                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(Rlevel150prcentage2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
+                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att4, att4Old);
 
                 BigInteger att2 = BigInteger.Parse(territorytotal) + Rlevel150prcentage150;
                 PlayerPrefs.SetString("territorytotal", att2.ToString());
@@ -271,15 +271,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit7", Benifitpercentage.ToString());
 
-                BigInteger att4 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7"));
+                BigInteger att4Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal7"));
+                BigInteger att4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
                 PlayerPrefs.SetString("territoriesTotal7", att4.ToString());
 
 
                 BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel2, BigInteger.Parse("300"));
                 BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
-                //gotta subtract the original benifit
-                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(Rlevel150prcentage2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
+                BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att4, att4Old);
 
                 BigInteger att2 = BigInteger.Parse(territorytotal) + Rlevel150prcentage150;
                 PlayerPrefs.SetString("territorytotal", att2.ToString());
