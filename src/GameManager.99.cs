@@ -74,11 +74,11 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + 11, dividebyhundred.ToString());
                 BigInteger territoriesTotalEarningmulti = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 11));
-                territoriesTotalEarningmulti += BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11));
-                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarning11 = BigInteger.Multiply(multiplybytwohundredorig, BigInteger.Parse("200"));
                 BigInteger divideonemins = BigInteger.Divide(territoriesTotalEarning11, BigInteger.Parse("100"));
-                BigInteger removingoldammount = BigInteger.Subtract(divideonemins, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)));
+                BigInteger removingoldammount = BigInteger.Subtract(divideonemins + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)), territoriesTotalEarningmulti);
+                territoriesTotalEarningmulti += removingoldammount;
+                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarnings11 = BigInteger.Parse(territorytotal) + removingoldammount;
                 PlayerPrefs.SetString("territorytotal", territoriesTotalEarnings11.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -106,11 +106,11 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + 11, dividebyhundred.ToString());
                 BigInteger territoriesTotalEarningmulti = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 11));
-                territoriesTotalEarningmulti += BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11));
-                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarning11 = BigInteger.Multiply(multiplybytwohundredorig, BigInteger.Parse("300"));
                 BigInteger divideonemins = BigInteger.Divide(territoriesTotalEarning11, BigInteger.Parse("100"));
-                BigInteger removingoldammount = BigInteger.Subtract(divideonemins, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)));
+                BigInteger removingoldammount = BigInteger.Subtract(divideonemins + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)), territoriesTotalEarningmulti);
+                territoriesTotalEarningmulti += removingoldammount;
+                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarnings11 = BigInteger.Parse(territorytotal) + removingoldammount;
                 PlayerPrefs.SetString("territorytotal", territoriesTotalEarnings11.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -138,11 +138,11 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + 11, dividebyhundred.ToString());
                 BigInteger territoriesTotalEarningmulti = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 11));
-                territoriesTotalEarningmulti += BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11));
-                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarning11 = BigInteger.Multiply(multiplybytwohundredorig, BigInteger.Parse("200"));
                 BigInteger divideonemins = BigInteger.Divide(territoriesTotalEarning11, BigInteger.Parse("100"));
-                BigInteger removingoldammount = BigInteger.Subtract(divideonemins, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)));
+                BigInteger removingoldammount = BigInteger.Subtract(divideonemins + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)), territoriesTotalEarningmulti);
+                territoriesTotalEarningmulti += removingoldammount;
+                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarnings11 = BigInteger.Parse(territorytotal) + removingoldammount;
                 PlayerPrefs.SetString("territorytotal", territoriesTotalEarnings11.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -170,11 +170,11 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + 11, dividebyhundred.ToString());
                 BigInteger territoriesTotalEarningmulti = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 11));
-                territoriesTotalEarningmulti += BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11));
-                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarning11 = BigInteger.Multiply(multiplybytwohundredorig, BigInteger.Parse("150"));
                 BigInteger divideonemins = BigInteger.Divide(territoriesTotalEarning11, BigInteger.Parse("100"));
-                BigInteger removingoldammount = BigInteger.Subtract(divideonemins, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)));
+                BigInteger removingoldammount = BigInteger.Subtract(divideonemins + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)), territoriesTotalEarningmulti);
+                territoriesTotalEarningmulti += removingoldammount;
+                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarnings11 = BigInteger.Parse(territorytotal) + removingoldammount;
                 PlayerPrefs.SetString("territorytotal", territoriesTotalEarnings11.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -202,11 +202,11 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + 11, dividebyhundred.ToString());
                 BigInteger territoriesTotalEarningmulti = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 11));
-                territoriesTotalEarningmulti += BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11));
-                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarning11 = BigInteger.Multiply(multiplybytwohundredorig, BigInteger.Parse("150"));
                 BigInteger divideonemins = BigInteger.Divide(territoriesTotalEarning11, BigInteger.Parse("100"));
-                BigInteger removingoldammount = BigInteger.Subtract(divideonemins, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)));
+                BigInteger removingoldammount = BigInteger.Subtract(divideonemins + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)), territoriesTotalEarningmulti);
+                territoriesTotalEarningmulti += removingoldammount;
+                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarnings11 = BigInteger.Parse(territorytotal) + removingoldammount;
                 PlayerPrefs.SetString("territorytotal", territoriesTotalEarnings11.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -234,11 +234,11 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesBenifit" + 11, dividebyhundred.ToString());
                 BigInteger territoriesTotalEarningmulti = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 11));
-                territoriesTotalEarningmulti += BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11));
-                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarning11 = BigInteger.Multiply(multiplybytwohundredorig, BigInteger.Parse("200"));
                 BigInteger divideonemins = BigInteger.Divide(territoriesTotalEarning11, BigInteger.Parse("100"));
-                BigInteger removingoldammount = BigInteger.Subtract(divideonemins, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)));
+                BigInteger removingoldammount = BigInteger.Subtract(divideonemins + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 11)), territoriesTotalEarningmulti);
+                territoriesTotalEarningmulti += removingoldammount;
+                PlayerPrefs.SetString("territoriesTotal" + 11, territoriesTotalEarningmulti.ToString());
                 BigInteger territoriesTotalEarnings11 = BigInteger.Parse(territorytotal) + removingoldammount;
                 PlayerPrefs.SetString("territorytotal", territoriesTotalEarnings11.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
