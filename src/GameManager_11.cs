@@ -137,7 +137,7 @@ public partial class GameManager : MonoBehaviour
                 tempmynumber52 = BigInteger.Multiply((BigInteger.Parse(PlayerPrefs.GetString("gamescore"))), (BigInteger.Parse("40"))); 
                 tempmynumber53 = BigInteger.Divide(tempmynumber52, (BigInteger.Parse("100")));
                 fbiPenalityLabel.text = "-" + Calculations(tempmynumber53.ToString()); 
-                fbiWildcardsLabel.gameObject.GetComponent<I2.Loc.Localize>().Term = "FBI  events/3swildcards";
+                fbiWildcardsLabel.gameObject.GetComponent<I2.Loc.Localize>().Term = "FBI  events/3wildcards";
                 fbiWildcardsYouOwnLabel.text = PlayerPrefs.GetInt("wildcards").ToString();
                 PlayerPrefs.SetInt("trackfbi5",1);
                 RewardfbiReduced.SetActive(true);RewardfbiDouble.SetActive(false);                
