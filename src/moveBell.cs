@@ -9,6 +9,7 @@ using UnityEngine;
 public class moveBell : MonoBehaviour {
     public GameObject charactermovement1;
     public GameObject charactermovement2;
+    private bool windowSwitchStarted;
 
     private void Update() {
         if (charactermovement1.transform.localPosition.y < 0) {
@@ -17,11 +18,18 @@ public class moveBell : MonoBehaviour {
         if (charactermovement1.transform.localPosition.y > -50f) {
             charactermovement2.SetActive(true);
             charactermovement1.SetActive(false);
-            StartCoroutine(activateanotherwindow(2f));
+            if (!windowSwitchStarted) {
+                windowSwitchStarted = true;
+                StartCoroutine(activateanotherwindow(2f));
+            }
         }
         else {
             charactermovement2.SetActive(false);
         }
+    }
+
+    private void OnDisable() {
+        windowSwitchStarted = false;
     }
 
     IEnumerator activateanotherwindow(float wait) {
