@@ -20,6 +20,11 @@ public class spinbonusBtnActDeAct : MonoBehaviour {
         showtimer = 1;
     }
 
+    private void OnDisable() {
+        StopAllCoroutines();
+        CancelInvoke("show");
+    }
+
     IEnumerator moonActivate(float wait) {
         yield return new WaitForSeconds(wait);
         deactive.SetActive(false);
