@@ -20,6 +20,10 @@ public class spinbonusBtnActDeActFBI : MonoBehaviour {
         showtimer = 2;
     }
 
+    private void OnDisable() {
+        CancelInvoke("show");
+    }
+
     IEnumerator moonActivate(float wait) {
         yield return new WaitForSeconds(wait);
         deactive.SetActive(false);
