@@ -63,14 +63,15 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                number = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12)) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12));
+                BigInteger numberOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12));
+                number = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + 12)), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12)));
 
                 PlayerPrefs.SetString("territoriesTotal" + 12, number.ToString());
 
 
                 number = System.Numerics.BigInteger.Multiply(benefitBefore, System.Numerics.BigInteger.Parse("400"));
                 number = System.Numerics.BigInteger.Divide(number, System.Numerics.BigInteger.Parse("100"));
-                number = System.Numerics.BigInteger.Subtract(number, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12)));
+                number = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12)), numberOld);
 
                 number = System.Numerics.BigInteger.Parse(territorytotal) + number;
 
@@ -98,14 +99,15 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                number = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12)) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12));
+                BigInteger numberOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12));
+                number = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + 12)), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12)));
 
                 PlayerPrefs.SetString("territoriesTotal" + 12, number.ToString());
 
 
                 number = System.Numerics.BigInteger.Multiply(benefitBefore, System.Numerics.BigInteger.Parse("200"));
                 number = System.Numerics.BigInteger.Divide(number, System.Numerics.BigInteger.Parse("100"));
-                number = System.Numerics.BigInteger.Subtract(number, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12)));
+                number = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12)), numberOld);
 
                 number = System.Numerics.BigInteger.Parse(territorytotal) + number;
 
@@ -133,14 +135,15 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                number = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12)) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12));
+                BigInteger numberOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12));
+                number = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + 12)), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12)));
 
                 PlayerPrefs.SetString("territoriesTotal" + 12, number.ToString());
 
 
                 number = System.Numerics.BigInteger.Multiply(benefitBefore, System.Numerics.BigInteger.Parse("800"));
                 number = System.Numerics.BigInteger.Divide(number, System.Numerics.BigInteger.Parse("100"));
-                number = System.Numerics.BigInteger.Subtract(number, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12)));
+                number = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12)), numberOld);
 
                 number = System.Numerics.BigInteger.Parse(territorytotal) + number;
 
@@ -168,14 +171,15 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                number = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12)) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12));
+                BigInteger numberOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12));
+                number = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + 12)), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12)));
 
                 PlayerPrefs.SetString("territoriesTotal" + 12, number.ToString());
 
 
                 number = System.Numerics.BigInteger.Multiply(benefitBefore, System.Numerics.BigInteger.Parse("800"));
                 number = System.Numerics.BigInteger.Divide(number, System.Numerics.BigInteger.Parse("100"));
-                number = System.Numerics.BigInteger.Subtract(number, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 12)));
+                number = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 12)), numberOld);
 
                 number = System.Numerics.BigInteger.Parse(territorytotal) + number;
 
@@ -271,14 +275,15 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                number = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13)) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13));
+                BigInteger numberOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13));
+                number = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + 13)), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13)));
 
                 PlayerPrefs.SetString("territoriesTotal" + 13, number.ToString());
 
 
                 number = System.Numerics.BigInteger.Multiply(benefitBefore, System.Numerics.BigInteger.Parse("300"));
                 number = System.Numerics.BigInteger.Divide(number, System.Numerics.BigInteger.Parse("100"));
-                number = System.Numerics.BigInteger.Subtract(number, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13)));
+                number = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13)), numberOld);
 
                 number = System.Numerics.BigInteger.Parse(territorytotal) + number;
 
@@ -306,14 +311,15 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                number = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13)) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13));
+                BigInteger numberOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13));
+                number = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + 13)), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13)));
 
                 PlayerPrefs.SetString("territoriesTotal" + 13, number.ToString());
 
 
                 number = System.Numerics.BigInteger.Multiply(benefitBefore, System.Numerics.BigInteger.Parse("200"));
                 number = System.Numerics.BigInteger.Divide(number, System.Numerics.BigInteger.Parse("100"));
-                number = System.Numerics.BigInteger.Subtract(number, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13)));
+                number = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13)), numberOld);
 
                 number = System.Numerics.BigInteger.Parse(territorytotal) + number;
 
@@ -341,14 +347,15 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                number = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13)) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13));
+                BigInteger numberOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13));
+                number = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + 13)), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13)));
 
                 PlayerPrefs.SetString("territoriesTotal" + 13, number.ToString());
 
 
                 number = System.Numerics.BigInteger.Multiply(benefitBefore, System.Numerics.BigInteger.Parse("300"));
                 number = System.Numerics.BigInteger.Divide(number, System.Numerics.BigInteger.Parse("100"));
-                number = System.Numerics.BigInteger.Subtract(number, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13)));
+                number = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13)), numberOld);
 
                 number = System.Numerics.BigInteger.Parse(territorytotal) + number;
 
@@ -376,14 +383,15 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                number = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13)) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13));
+                BigInteger numberOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13));
+                number = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + 13)), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13)));
 
                 PlayerPrefs.SetString("territoriesTotal" + 13, number.ToString());
 
 
                 number = System.Numerics.BigInteger.Multiply(benefitBefore, System.Numerics.BigInteger.Parse("200"));
                 number = System.Numerics.BigInteger.Divide(number, System.Numerics.BigInteger.Parse("100"));
-                number = System.Numerics.BigInteger.Subtract(number, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13)));
+                number = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13)), numberOld);
 
                 number = System.Numerics.BigInteger.Parse(territorytotal) + number;
 
@@ -411,14 +419,15 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                number = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13)) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13));
+                BigInteger numberOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13));
+                number = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + 13)), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13)));
 
                 PlayerPrefs.SetString("territoriesTotal" + 13, number.ToString());
 
 
                 number = System.Numerics.BigInteger.Multiply(benefitBefore, System.Numerics.BigInteger.Parse("150"));
                 number = System.Numerics.BigInteger.Divide(number, System.Numerics.BigInteger.Parse("100"));
-                number = System.Numerics.BigInteger.Subtract(number, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + 13)));
+                number = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal" + 13)), numberOld);
 
                 number = System.Numerics.BigInteger.Parse(territorytotal) + number;
 

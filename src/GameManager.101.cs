@@ -61,13 +61,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger y1 = BigInteger.Divide(x1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit14", y1.ToString());
 
-                BigInteger x2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal14")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14"));
+                BigInteger x2Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal14"));
+                BigInteger x2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
                 PlayerPrefs.SetString("territoriesTotal14", x2.ToString());
 
 
                 BigInteger portValue = BigInteger.Multiply(n3, BigInteger.Parse("300"));
                 BigInteger portValue1 = BigInteger.Divide(portValue, BigInteger.Parse("100"));
-                BigInteger portValue2 = BigInteger.Subtract(portValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
+                BigInteger portValue2 = BigInteger.Subtract(x2, x2Old);
                 BigInteger portValue3 = BigInteger.Parse(territorytotal) + portValue2;
                 PlayerPrefs.SetString("territorytotal", portValue3.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -92,13 +93,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger y1 = BigInteger.Divide(x1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit14", y1.ToString());
 
-                BigInteger x2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal14")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14"));
+                BigInteger x2Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal14"));
+                BigInteger x2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
                 PlayerPrefs.SetString("territoriesTotal14", x2.ToString());
 
 
                 BigInteger portValue = BigInteger.Multiply(n3, BigInteger.Parse("300"));
                 BigInteger portValue1 = BigInteger.Divide(portValue, BigInteger.Parse("100"));
-                BigInteger portValue2 = BigInteger.Subtract(portValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
+                BigInteger portValue2 = BigInteger.Subtract(x2, x2Old);
                 BigInteger portValue3 = BigInteger.Parse(territorytotal) + portValue2;
                 PlayerPrefs.SetString("territorytotal", portValue3.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -123,13 +125,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger y1 = BigInteger.Divide(x1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit14", y1.ToString());
 
-                BigInteger x2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal14")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14"));
+                BigInteger x2Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal14"));
+                BigInteger x2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
                 PlayerPrefs.SetString("territoriesTotal14", x2.ToString());
 
 
                 BigInteger portValue = BigInteger.Multiply(n3, BigInteger.Parse("400"));
                 BigInteger portValue1 = BigInteger.Divide(portValue, BigInteger.Parse("100"));
-                BigInteger portValue2 = BigInteger.Subtract(portValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
+                BigInteger portValue2 = BigInteger.Subtract(x2, x2Old);
                 BigInteger portValue3 = BigInteger.Parse(territorytotal) + portValue2;
                 PlayerPrefs.SetString("territorytotal", portValue3.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -154,13 +157,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger y1 = BigInteger.Divide(x1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit14", y1.ToString());
 
-                BigInteger x2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal14")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14"));
+                BigInteger x2Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal14"));
+                BigInteger x2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
                 PlayerPrefs.SetString("territoriesTotal14", x2.ToString());
 
 
                 BigInteger portValue = BigInteger.Multiply(n3, BigInteger.Parse("500"));
                 BigInteger portValue1 = BigInteger.Divide(portValue, BigInteger.Parse("100"));
-                BigInteger portValue2 = BigInteger.Subtract(portValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
+                BigInteger portValue2 = BigInteger.Subtract(x2, x2Old);
                 BigInteger portValue3 = BigInteger.Parse(territorytotal) + portValue2;
                 PlayerPrefs.SetString("territorytotal", portValue3.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -185,13 +189,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger y1 = BigInteger.Divide(x1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit14", y1.ToString());
 
-                BigInteger x2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal14")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14"));
+                BigInteger x2Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal14"));
+                BigInteger x2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
                 PlayerPrefs.SetString("territoriesTotal14", x2.ToString());
 
 
                 BigInteger portValue = BigInteger.Multiply(n3, BigInteger.Parse("600"));
                 BigInteger portValue1 = BigInteger.Divide(portValue, BigInteger.Parse("100"));
-                BigInteger portValue2 = BigInteger.Subtract(portValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
+                BigInteger portValue2 = BigInteger.Subtract(x2, x2Old);
                 BigInteger portValue3 = BigInteger.Parse(territorytotal) + portValue2;
                 PlayerPrefs.SetString("territorytotal", portValue3.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");

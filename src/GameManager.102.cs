@@ -47,12 +47,13 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("140"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
-				BigInteger  temp7 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger  temp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15"));
+				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
 				BigInteger  temp8 = temp6 * BigInteger.Parse("140");
 				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
-				BigInteger temp10 = BigInteger.Subtract(temp9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
 				PlayerPrefs.SetString("territorytotal", temp11.ToString());
@@ -74,12 +75,13 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("150"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
-				BigInteger  temp7 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger  temp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15"));
+				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
 				BigInteger  temp8 = temp6 * BigInteger.Parse("150");
 				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
-				BigInteger temp10 = BigInteger.Subtract(temp9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
 				PlayerPrefs.SetString("territorytotal", temp11.ToString());
@@ -101,12 +103,13 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("150"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
-				BigInteger  temp7 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger  temp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15"));
+				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
 				BigInteger  temp8 = temp6 * BigInteger.Parse("150");
 				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
-				BigInteger temp10 = BigInteger.Subtract(temp9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
 				PlayerPrefs.SetString("territorytotal", temp11.ToString());
@@ -128,12 +131,13 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("200"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
-				BigInteger  temp7 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger  temp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15"));
+				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
 				BigInteger  temp8 = temp6 * BigInteger.Parse("200");
 				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
-				BigInteger temp10 = BigInteger.Subtract(temp9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
 				PlayerPrefs.SetString("territorytotal", temp11.ToString());
@@ -155,12 +159,13 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("200"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
-				BigInteger  temp7 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger  temp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15"));
+				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
 				BigInteger  temp8 = temp6 * BigInteger.Parse("200");
 				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
-				BigInteger temp10 = BigInteger.Subtract(temp9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
 				PlayerPrefs.SetString("territorytotal", temp11.ToString());
@@ -182,12 +187,13 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("400"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
-				BigInteger  temp7 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger  temp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal15"));
+				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
 				BigInteger  temp8 = temp6 * BigInteger.Parse("400");
 				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
-				BigInteger temp10 = BigInteger.Subtract(temp9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
+				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
 				PlayerPrefs.SetString("territorytotal", temp11.ToString());

@@ -63,12 +63,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit16", divadnlamprcnt.ToString());
                 //Total Benifit Last time
-                BigInteger totbfit = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16"));
+                BigInteger totbfitOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16"));
+                BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
                 BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("300"));
                 BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
-                BigInteger totlastamtm = BigInteger.Subtract(divadnlamprcnts, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
+                BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
                 PlayerPrefs.SetString("territorytotal", ttlbfits.ToString());
@@ -93,12 +94,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit16", divadnlamprcnt.ToString());
                 //Total Benifit Last time
-                BigInteger totbfit = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16"));
+                BigInteger totbfitOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16"));
+                BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
                 BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("250"));
                 BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
-                BigInteger totlastamtm = BigInteger.Subtract(divadnlamprcnts, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
+                BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
                 PlayerPrefs.SetString("territorytotal", ttlbfits.ToString());
@@ -124,12 +126,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit16", divadnlamprcnt.ToString());
                 //Total Benifit Last time
-                BigInteger totbfit = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16"));
+                BigInteger totbfitOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16"));
+                BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
                 BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("550"));
                 BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
-                BigInteger totlastamtm = BigInteger.Subtract(divadnlamprcnts, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
+                BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
                 PlayerPrefs.SetString("territorytotal", ttlbfits.ToString());
@@ -155,12 +158,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit16", divadnlamprcnt.ToString());
                 //Total Benifit Last time
-                BigInteger totbfit = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16"));
+                BigInteger totbfitOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16"));
+                BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
                 BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("150"));
                 BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
-                BigInteger totlastamtm = BigInteger.Subtract(divadnlamprcnts, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
+                BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
                 PlayerPrefs.SetString("territorytotal", ttlbfits.ToString());
@@ -186,12 +190,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit16", divadnlamprcnt.ToString());
                 //Total Benifit Last time
-                BigInteger totbfit = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16"));
+                BigInteger totbfitOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16"));
+                BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
                 BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("200"));
                 BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
-                BigInteger totlastamtm = BigInteger.Subtract(divadnlamprcnts, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
+                BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
                 PlayerPrefs.SetString("territorytotal", ttlbfits.ToString());
@@ -217,12 +222,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit16", divadnlamprcnt.ToString());
                 //Total Benifit Last time
-                BigInteger totbfit = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16"));
+                BigInteger totbfitOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal16"));
+                BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
                 BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("600"));
                 BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
-                BigInteger totlastamtm = BigInteger.Subtract(divadnlamprcnts, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
+                BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
                 PlayerPrefs.SetString("territorytotal", ttlbfits.ToString());

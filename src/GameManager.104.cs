@@ -73,14 +73,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit17", tempfinalsecond.ToString());
 
-                BigInteger newtotalc = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17"));
+                BigInteger newtotalcOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17"));
+                BigInteger newtotalc = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotalc.ToString());
 
                 BigInteger secondtmpfinalc = BigInteger.Multiply(firsttmpfinalc, BigInteger.Parse("320"));
                 BigInteger secondtmpfinalfinalc = BigInteger.Divide(secondtmpfinalc, BigInteger.Parse("100"));
 
-                BigInteger newpricec = BigInteger.Subtract(secondtmpfinalfinalc, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
+                BigInteger newpricec = BigInteger.Subtract(newtotalc, newtotalcOld);
 
                 BigInteger newpricessc = BigInteger.Parse(territorytotal) + newpricec;
                 PlayerPrefs.SetString("territorytotal", newpricessc.ToString());
@@ -110,13 +111,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit17", tempfinalsecond.ToString());
 
-                BigInteger newtotal = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17"));
+                BigInteger newtotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17"));
+                BigInteger newtotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotal.ToString());
 
                 BigInteger secondtmpfinal = BigInteger.Multiply(tempfinal, BigInteger.Parse("200"));
                 BigInteger secondtmpfinalfinal = BigInteger.Divide(secondtmpfinal, BigInteger.Parse("100"));
-                BigInteger newprice = BigInteger.Subtract(secondtmpfinalfinal, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
+                BigInteger newprice = BigInteger.Subtract(newtotal, newtotalOld);
 
                 BigInteger newpricess = BigInteger.Parse(territorytotal) + newprice;
                 PlayerPrefs.SetString("territorytotal", newpricess.ToString());
@@ -146,14 +148,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit17", tempfinalsecond.ToString());
 
-                BigInteger newtotalc = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17"));
+                BigInteger newtotalcOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17"));
+                BigInteger newtotalc = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotalc.ToString());
 
                 BigInteger secondtmpfinalc = BigInteger.Multiply(tempfinalc, BigInteger.Parse("200"));
                 BigInteger secondtmpfinalfinalc = BigInteger.Divide(secondtmpfinalc, BigInteger.Parse("100"));
 
-                BigInteger newpricec = BigInteger.Subtract(secondtmpfinalfinalc, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
+                BigInteger newpricec = BigInteger.Subtract(newtotalc, newtotalcOld);
 
                 BigInteger newpricessc = BigInteger.Parse(territorytotal) + newpricec;
                 PlayerPrefs.SetString("territorytotal", newpricessc.ToString());
@@ -180,13 +183,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit17", tempfinalsecond.ToString());
 
-                BigInteger newtotal = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17"));
+                BigInteger newtotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17"));
+                BigInteger newtotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotal.ToString());
 
                 BigInteger secondtmpfinal = BigInteger.Multiply(tempfinal, BigInteger.Parse("300"));
                 BigInteger secondtmpfinalfinal = BigInteger.Divide(secondtmpfinal, BigInteger.Parse("100"));
-                BigInteger newprice = BigInteger.Subtract(secondtmpfinalfinal, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
+                BigInteger newprice = BigInteger.Subtract(newtotal, newtotalOld);
 
                 BigInteger newpricess = BigInteger.Parse(territorytotal) + newprice;
                 PlayerPrefs.SetString("territorytotal", newpricess.ToString());
@@ -213,13 +217,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit17", tempfinalsecond.ToString());
 
-                BigInteger newtotal = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17"));
+                BigInteger newtotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17"));
+                BigInteger newtotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotal.ToString());
 
                 BigInteger secondtmpfinal = BigInteger.Multiply(tempfinal, BigInteger.Parse("400"));
                 BigInteger secondtmpfinalfinal = BigInteger.Divide(secondtmpfinal, BigInteger.Parse("100"));
-                BigInteger newprice = BigInteger.Subtract(secondtmpfinalfinal, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
+                BigInteger newprice = BigInteger.Subtract(newtotal, newtotalOld);
 
                 BigInteger newpricess = BigInteger.Parse(territorytotal) + newprice;
                 PlayerPrefs.SetString("territorytotal", newpricess.ToString());
@@ -246,13 +251,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit17", tempfinalsecond.ToString());
 
-                BigInteger newtotal = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17"));
+                BigInteger newtotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal17"));
+                BigInteger newtotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotal.ToString());
 
                 BigInteger secondtmpfinal = BigInteger.Multiply(tempfinal, BigInteger.Parse("500"));
                 BigInteger secondtmpfinalfinal = BigInteger.Divide(secondtmpfinal, BigInteger.Parse("100"));
-                BigInteger newprice = BigInteger.Subtract(secondtmpfinalfinal, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
+                BigInteger newprice = BigInteger.Subtract(newtotal, newtotalOld);
 
                 BigInteger newpricess = BigInteger.Parse(territorytotal) + newprice;
                 PlayerPrefs.SetString("territorytotal", newpricess.ToString());

@@ -71,13 +71,14 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesBenifit18", tppp.ToString());
 
 
-                BigInteger temptotal1 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger temptotal1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18"));
+                BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
                 BigInteger mul9 = BigInteger.Multiply(bus2, BigInteger.Parse("150"));
                 BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
-                BigInteger Pbenfit1 = BigInteger.Subtract(div9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
                 BigInteger tts1 = (BigInteger.Parse(territorytotal) + Pbenfit1);
                 PlayerPrefs.SetString("territorytotal", tts1.ToString());
@@ -103,13 +104,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tppp = BigInteger.Divide(bus4, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit18", tppp.ToString());
 
-                BigInteger temptotal1 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger temptotal1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18"));
+                BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
                 BigInteger mul9 = BigInteger.Multiply(bus3, BigInteger.Parse("300"));
                 BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
-                BigInteger Pbenfit1 = BigInteger.Subtract(div9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
                 BigInteger tts1 = (BigInteger.Parse(territorytotal) + Pbenfit1);
                 PlayerPrefs.SetString("territorytotal", tts1.ToString());
@@ -135,13 +137,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tppp = BigInteger.Divide(bus5, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit18", tppp.ToString());
 
-                BigInteger temptotal1 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger temptotal1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18"));
+                BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
                 BigInteger mul9 = BigInteger.Multiply(bus4, BigInteger.Parse("200"));
                 BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
-                BigInteger Pbenfit1 = BigInteger.Subtract(div9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
                 BigInteger tts1 = (BigInteger.Parse(territorytotal) + Pbenfit1);
                 PlayerPrefs.SetString("territorytotal", tts1.ToString());
@@ -167,13 +170,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tppp = BigInteger.Divide(bus6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit18", tppp.ToString());
 
-                BigInteger temptotal1 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger temptotal1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18"));
+                BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
                 BigInteger mul9 = BigInteger.Multiply(bus5, BigInteger.Parse("200"));
                 BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
-                BigInteger Pbenfit1 = BigInteger.Subtract(div9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
                 BigInteger tts1 = (BigInteger.Parse(territorytotal) + Pbenfit1);
                 PlayerPrefs.SetString("territorytotal", tts1.ToString());
@@ -199,13 +203,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tppp = BigInteger.Divide(bus8, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit18", tppp.ToString());
 
-                BigInteger temptotal1 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger temptotal1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18"));
+                BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
                 BigInteger mul9 = BigInteger.Multiply(bus7, BigInteger.Parse("300"));
                 BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
-                BigInteger Pbenfit1 = BigInteger.Subtract(div9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
                 BigInteger tts1 = (BigInteger.Parse(territorytotal) + Pbenfit1);
                 PlayerPrefs.SetString("territorytotal", tts1.ToString());
@@ -231,13 +236,14 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tppp = BigInteger.Divide(bus10, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit18", tppp.ToString());
 
-                BigInteger temptotal1 = (BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger temptotal1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal18"));
+                BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
                 BigInteger mul9 = BigInteger.Multiply(bus9, BigInteger.Parse("350"));
                 BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
-                BigInteger Pbenfit1 = BigInteger.Subtract(div9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
+                BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
                 BigInteger tts1 = (BigInteger.Parse(territorytotal) + Pbenfit1);
                 PlayerPrefs.SetString("territorytotal", tts1.ToString());

@@ -73,12 +73,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
 
-				BigInteger trmp7 =BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20"));
+				BigInteger trmp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20"));
+				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
 				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("300"));
 				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
-				BigInteger trmp10 = BigInteger.Subtract(trmp9,BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
+				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 				BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");
@@ -101,12 +102,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
 
-				BigInteger trmp7 =BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20"));
+				BigInteger trmp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20"));
+				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
 				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("270"));
 				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
-				BigInteger trmp10 = BigInteger.Subtract(trmp9,BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
+				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 					BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");
@@ -129,12 +131,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
 
-				BigInteger trmp7 =BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20"));
+				BigInteger trmp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20"));
+				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
 				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("700"));
 				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
-				BigInteger trmp10 = BigInteger.Subtract(trmp9,BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
+				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 				BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");
@@ -157,12 +160,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
 
-				BigInteger trmp7 =BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20"));
+				BigInteger trmp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20"));
+				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
 				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("200"));
 				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
-				BigInteger trmp10 = BigInteger.Subtract(trmp9,BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
+				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 				BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");
@@ -185,12 +189,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
 
-				BigInteger trmp7 =BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20"));
+				BigInteger trmp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20"));
+				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
 				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("300"));
 				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
-				BigInteger trmp10 = BigInteger.Subtract(trmp9,BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
+				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 				BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");
@@ -213,12 +218,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
 
-				BigInteger trmp7 =BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20"));
+				BigInteger trmp7Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal20"));
+				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
 				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("400"));
 				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
-				BigInteger trmp10 = BigInteger.Subtract(trmp9,BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
+				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 				BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");

@@ -54,12 +54,13 @@ public partial class GameManager : MonoBehaviour {
 
 				PlayerPrefs.SetString ("territoriesBenifit21", Result.ToString ());
 
-				BigInteger upgtotalterritorybenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21"));
+				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
+				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
 
 				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("500"));
 				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
-				BigInteger result3 = BigInteger.Subtract (result2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
+				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
 				PlayerPrefs.SetString ("territorytotal", resulttot.ToString ());
 				territorytotal = PlayerPrefs.GetString ("territorytotal");
@@ -87,11 +88,12 @@ public partial class GameManager : MonoBehaviour {
 
 				PlayerPrefs.SetString ("territoriesBenifit21", Result.ToString ());
 
-				BigInteger upgtotalterritorybenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21"));
+				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
+				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
 				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("300"));
 				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
-				BigInteger result3 = BigInteger.Subtract (result2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
+				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
 				PlayerPrefs.SetString ("territorytotal", resulttot.ToString ());
@@ -118,11 +120,12 @@ public partial class GameManager : MonoBehaviour {
 
 				PlayerPrefs.SetString ("territoriesBenifit21", Result.ToString ());
 
-				BigInteger upgtotalterritorybenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21"));
+				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
+				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
 				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("310"));
 				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
-				BigInteger result3 = BigInteger.Subtract (result2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
+				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
 				PlayerPrefs.SetString ("territorytotal", resulttot.ToString ());
@@ -149,11 +152,12 @@ public partial class GameManager : MonoBehaviour {
 
 				PlayerPrefs.SetString ("territoriesBenifit21", Result.ToString ());
 
-				BigInteger upgtotalterritorybenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21"));
+				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
+				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
 				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("180"));
 				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
-				BigInteger result3 = BigInteger.Subtract (result2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
+				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
 				PlayerPrefs.SetString ("territorytotal", resulttot.ToString ());
@@ -180,11 +184,12 @@ public partial class GameManager : MonoBehaviour {
 
 				PlayerPrefs.SetString ("territoriesBenifit21", Result.ToString ());
 
-				BigInteger upgtotalterritorybenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21"));
+				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
+				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
 				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("280"));
 				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
-				BigInteger result3 = BigInteger.Subtract (result2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
+				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
 				PlayerPrefs.SetString ("territorytotal", resulttot.ToString ());
@@ -211,11 +216,12 @@ public partial class GameManager : MonoBehaviour {
 
 				PlayerPrefs.SetString ("territoriesBenifit21", Result.ToString ());
 
-				BigInteger upgtotalterritorybenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21"));
+				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
+				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
 				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("209"));
 				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
-				BigInteger result3 = BigInteger.Subtract (result2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
+				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
 				PlayerPrefs.SetString ("territorytotal", resulttot.ToString ());

@@ -44,12 +44,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")), BigInteger.Parse("200"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit23", tocompletebuiltin.ToString());
-                BigInteger levelsum1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal23")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23"));
+                BigInteger levelsum1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal23"));
+                BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 PlayerPrefs.SetString("territoriesTotal23", levelsum1.ToString());
 
                 BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("200"));
                 BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
-                BigInteger tempValue4 = BigInteger.Subtract(tempValue3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23").ToString()));
+                BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
                 territorytotal = (PlayerPrefs.GetString("territorytotal"));
@@ -79,12 +80,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")), BigInteger.Parse("200"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit23", tocompletebuiltin.ToString());
-                BigInteger levelsum1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal23")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23"));
+                BigInteger levelsum1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal23"));
+                BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 PlayerPrefs.SetString("territoriesTotal23", levelsum1.ToString());
 
                 BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("200"));
                 BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
-                BigInteger tempValue4 = BigInteger.Subtract(tempValue3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23").ToString()));
+                BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
                 territorytotal = (PlayerPrefs.GetString("territorytotal"));
@@ -114,12 +116,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")), BigInteger.Parse("160"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit23", tocompletebuiltin.ToString());
-                BigInteger levelsum1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal23")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23"));
+                BigInteger levelsum1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal23"));
+                BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 PlayerPrefs.SetString("territoriesTotal23", levelsum1.ToString());
 
                 BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("160"));
                 BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
-                BigInteger tempValue4 = BigInteger.Subtract(tempValue3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23").ToString()));
+                BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
                 territorytotal = (PlayerPrefs.GetString("territorytotal"));
@@ -150,12 +153,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")), BigInteger.Parse("200"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit23", tocompletebuiltin.ToString());
-                BigInteger levelsum1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal23")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23"));
+                BigInteger levelsum1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal23"));
+                BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 PlayerPrefs.SetString("territoriesTotal23", levelsum1.ToString());
 
                 BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("200"));
                 BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
-                BigInteger tempValue4 = BigInteger.Subtract(tempValue3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23").ToString()));
+                BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
                 territorytotal = (PlayerPrefs.GetString("territorytotal"));
@@ -250,12 +254,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")), BigInteger.Parse("200"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit24", tocompletebuiltin.ToString());
-                BigInteger levelsum1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal24")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24"));
+                BigInteger levelsum1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal24"));
+                BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 PlayerPrefs.SetString("territoriesTotal24", levelsum1.ToString());
 
                 BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("200"));
                 BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
-                BigInteger tempValue4 = BigInteger.Subtract(tempValue3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24").ToString()));
+                BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
                 territorytotal = (PlayerPrefs.GetString("territorytotal"));
@@ -285,12 +290,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")), BigInteger.Parse("300"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit24", tocompletebuiltin.ToString());
-                BigInteger levelsum1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal24")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24"));
+                BigInteger levelsum1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal24"));
+                BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 PlayerPrefs.SetString("territoriesTotal24", levelsum1.ToString());
 
                 BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("300"));
                 BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
-                BigInteger tempValue4 = BigInteger.Subtract(tempValue3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24").ToString()));
+                BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
                 territorytotal = (PlayerPrefs.GetString("territorytotal"));
@@ -320,12 +326,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")), BigInteger.Parse("110"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit24", tocompletebuiltin.ToString());
-                BigInteger levelsum1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal24")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24"));
+                BigInteger levelsum1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal24"));
+                BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 PlayerPrefs.SetString("territoriesTotal24", levelsum1.ToString());
 
                 BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("110"));
                 BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
-                BigInteger tempValue4 = BigInteger.Subtract(tempValue3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24").ToString()));
+                BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
                 territorytotal = (PlayerPrefs.GetString("territorytotal"));
@@ -354,12 +361,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")), BigInteger.Parse("600"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit24", tocompletebuiltin.ToString());
-                BigInteger levelsum1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal24")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24"));
+                BigInteger levelsum1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal24"));
+                BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 PlayerPrefs.SetString("territoriesTotal24", levelsum1.ToString());
 
                 BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("600"));
                 BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
-                BigInteger tempValue4 = BigInteger.Subtract(tempValue3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24").ToString()));
+                BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
                 territorytotal = (PlayerPrefs.GetString("territorytotal"));

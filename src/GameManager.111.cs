@@ -65,7 +65,8 @@ public partial class GameManager : MonoBehaviour
                 temp10_a = BigInteger.Divide(temp10, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit25", temp10_a.ToString());
 
-                temp10_b = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25"));
+                BigInteger temp10_bOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25"));
+                temp10_b = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel25")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
                 PlayerPrefs.SetString("territoriesTotal25", temp10_b.ToString());
 
                 BigInteger temp10_y1;
@@ -73,7 +74,7 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp10_w;
                 temp10_y1 = BigInteger.Multiply(tempvalue10_a2, BigInteger.Parse("120"));
                 temp10_y2 = BigInteger.Divide(temp10_y1, BigInteger.Parse("100"));
-                temp10_w = BigInteger.Subtract(temp10_y2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
+                temp10_w = BigInteger.Subtract(temp10_b, temp10_bOld);
                 BigInteger temp10_x = BigInteger.Parse(territorytotal) + temp10_w;
                 PlayerPrefs.SetString("territorytotal", temp10_x.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -103,7 +104,8 @@ public partial class GameManager : MonoBehaviour
                 temp20_a = BigInteger.Divide(temp20, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit25", temp20_a.ToString());
 
-                temp20_b = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25"));
+                BigInteger temp20_bOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25"));
+                temp20_b = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel25")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
                 PlayerPrefs.SetString("territoriesTotal25", temp20_b.ToString());
 
                 BigInteger temp20_y1;
@@ -112,7 +114,7 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp20_x;
                 temp20_y1 = BigInteger.Multiply(tempvalue20_a2, BigInteger.Parse("120"));
                 temp20_y2 = BigInteger.Divide(temp20_y1, BigInteger.Parse("100"));
-                temp20_w = BigInteger.Subtract(temp20_y2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
+                temp20_w = BigInteger.Subtract(temp20_b, temp20_bOld);
                 temp20_x = BigInteger.Parse(territorytotal) + temp20_w;
                 PlayerPrefs.SetString("territorytotal", temp20_x.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -142,7 +144,8 @@ public partial class GameManager : MonoBehaviour
                 temp55_a = BigInteger.Divide(temp55, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit25", temp55_a.ToString());
 
-                temp55_b = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25"));
+                BigInteger temp55_bOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25"));
+                temp55_b = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel25")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
                 PlayerPrefs.SetString("territoriesTotal25", temp55_b.ToString());
 
                 BigInteger temp55_y1;
@@ -151,7 +154,7 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp55_x;
                 temp55_y1 = BigInteger.Multiply(tempvalue55_a2, BigInteger.Parse("120"));
                 temp55_y2 = BigInteger.Divide(temp55_y1, BigInteger.Parse("100"));
-                temp55_w = BigInteger.Subtract(temp55_y2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
+                temp55_w = BigInteger.Subtract(temp55_b, temp55_bOld);
                 temp55_x = BigInteger.Parse(territorytotal) + temp55_w;
                 PlayerPrefs.SetString("territorytotal", temp55_x.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -181,7 +184,8 @@ public partial class GameManager : MonoBehaviour
                 temp69_a = BigInteger.Divide(temp69, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit25", temp69_a.ToString());
 
-                temp69_b = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25"));
+                BigInteger temp69_bOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25"));
+                temp69_b = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel25")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
                 PlayerPrefs.SetString("territoriesTotal25", temp69_b.ToString());
 
                 BigInteger temp69_y1;
@@ -190,7 +194,7 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp69_x;
                 temp69_y1 = BigInteger.Multiply(tempvalue69_a2, BigInteger.Parse("120"));
                 temp69_y2 = BigInteger.Divide(temp69_y1, BigInteger.Parse("100"));
-                temp69_w = BigInteger.Subtract(temp69_y2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
+                temp69_w = BigInteger.Subtract(temp69_b, temp69_bOld);
                 temp69_x = BigInteger.Parse(territorytotal) + temp69_w;
                 PlayerPrefs.SetString("territorytotal", temp69_x.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -220,7 +224,8 @@ public partial class GameManager : MonoBehaviour
                 temp90_a = BigInteger.Divide(temp90, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit25", temp90_a.ToString());
 
-                temp90_b = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25"));
+                BigInteger temp90_bOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25"));
+                temp90_b = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel25")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
                 PlayerPrefs.SetString("territoriesTotal25", temp90_b.ToString());
 
                 BigInteger temp90_y1;
@@ -229,7 +234,7 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp90_x;
                 temp90_y1 = BigInteger.Multiply(tempvalue90_a2, BigInteger.Parse("120"));
                 temp90_y2 = BigInteger.Divide(temp90_y1, BigInteger.Parse("100"));
-                temp90_w = BigInteger.Subtract(temp90_y2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
+                temp90_w = BigInteger.Subtract(temp90_b, temp90_bOld);
                 temp90_x = BigInteger.Parse(territorytotal) + temp90_w;
                 PlayerPrefs.SetString("territorytotal", temp90_x.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -259,7 +264,8 @@ public partial class GameManager : MonoBehaviour
                 temp100_a = BigInteger.Divide(temp100, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit25", temp100_a.ToString());
 
-                temp100_b = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25"));
+                BigInteger temp100_bOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal25"));
+                temp100_b = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel25")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
                 PlayerPrefs.SetString("territoriesTotal25", temp100_b.ToString());
 
                 BigInteger temp100_y1;
@@ -268,7 +274,7 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp100_x;
                 temp100_y1 = BigInteger.Multiply(tempvalue100_a2, BigInteger.Parse("200"));
                 temp100_y2 = BigInteger.Divide(temp100_y1, BigInteger.Parse("100"));
-                temp100_w = BigInteger.Subtract(temp100_y2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")));
+                temp100_w = BigInteger.Subtract(temp100_b, temp100_bOld);
                 temp100_x = BigInteger.Parse(territorytotal) + temp100_w;
                 PlayerPrefs.SetString("territorytotal", temp100_x.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");

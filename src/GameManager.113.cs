@@ -66,12 +66,13 @@ public partial class GameManager : MonoBehaviour
                 var benifitremainder13 = BigInteger.Divide(benifitlvlmultiplication14, (BigInteger.Parse("100")));
                 PlayerPrefs.SetString("territoriesBenifit27", benifitremainder13.ToString());
 
-                BigInteger territoriestotalLastvalue11 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal27")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27"));
+                BigInteger territoriestotalLastvalue11Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal27"));
+                BigInteger territoriestotalLastvalue11 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 PlayerPrefs.SetString("territoriesTotal27", territoriestotalLastvalue11.ToString());
 
                 var benifitlvlmultiplication19 = BigInteger.Multiply(benifitlvlmultiplication13, BigInteger.Parse("200"));
                 var benifitremainder19 = BigInteger.Divide(benifitlvlmultiplication19, (BigInteger.Parse("100")));
-                var benifitlvlsubtraction17 = BigInteger.Subtract(benifitremainder19, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
+                var benifitlvlsubtraction17 = BigInteger.Subtract(territoriestotalLastvalue11, territoriestotalLastvalue11Old);
                 BigInteger territoriestotal = BigInteger.Parse(territorytotal) + benifitlvlsubtraction17;
                 PlayerPrefs.SetString("territorytotal", territoriestotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -97,12 +98,13 @@ public partial class GameManager : MonoBehaviour
                 var benifitlvlmultiplication24 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")), BigInteger.Parse("300"));
                 var benifitremainder23 = BigInteger.Divide(benifitlvlmultiplication24, (BigInteger.Parse("100")));
                 PlayerPrefs.SetString("territoriesBenifit27", benifitremainder23.ToString());
-                BigInteger territoriestotalLastvalue21 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal27")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27"));
+                BigInteger territoriestotalLastvalue21Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal27"));
+                BigInteger territoriestotalLastvalue21 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 PlayerPrefs.SetString("territoriesTotal27", territoriestotalLastvalue21.ToString());
 
                 var benifitlvlmultiplication29 = BigInteger.Multiply(benifitlvlmultiplication23, BigInteger.Parse("300"));
                 var benifitremainder29 = BigInteger.Divide(benifitlvlmultiplication29, (BigInteger.Parse("100")));
-                var benifitlvlsubtraction27 = BigInteger.Subtract(benifitremainder29, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
+                var benifitlvlsubtraction27 = BigInteger.Subtract(territoriestotalLastvalue21, territoriestotalLastvalue21Old);
                 BigInteger territoriestotal = BigInteger.Parse(territorytotal) + benifitlvlsubtraction27;
                 PlayerPrefs.SetString("territorytotal", territoriestotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -128,12 +130,13 @@ public partial class GameManager : MonoBehaviour
                 var benifitlvlmultiplication34 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")), BigInteger.Parse("200"));
                 var benifitremainder33 = BigInteger.Divide(benifitlvlmultiplication34, (BigInteger.Parse("100")));
                 PlayerPrefs.SetString("territoriesBenifit27", benifitremainder33.ToString());
-                BigInteger territoriestotalLastvalue31 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal27")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27"));
+                BigInteger territoriestotalLastvalue31Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal27"));
+                BigInteger territoriestotalLastvalue31 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 PlayerPrefs.SetString("territoriesTotal27", territoriestotalLastvalue31.ToString());
 
                 var benifitlvlmultiplication39 = BigInteger.Multiply(benifitlvlmultiplication33, BigInteger.Parse("200"));
                 var benifitremainder39 = BigInteger.Divide(benifitlvlmultiplication39, (BigInteger.Parse("100")));
-                var benifitlvlsubtraction37 = BigInteger.Subtract(benifitremainder39, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
+                var benifitlvlsubtraction37 = BigInteger.Subtract(territoriestotalLastvalue31, territoriestotalLastvalue31Old);
                 BigInteger territoriestotal = BigInteger.Parse(territorytotal) + benifitlvlsubtraction37;
                 PlayerPrefs.SetString("territorytotal", territoriestotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -159,12 +162,13 @@ public partial class GameManager : MonoBehaviour
                 var benifitlvlmultiplication44 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")), BigInteger.Parse("300"));
                 var benifitremainder43 = BigInteger.Divide(benifitlvlmultiplication44, (BigInteger.Parse("100")));
                 PlayerPrefs.SetString("territoriesBenifit27", benifitremainder43.ToString());
-                BigInteger territoriestotalLastvalue41 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal27")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27"));
+                BigInteger territoriestotalLastvalue41Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal27"));
+                BigInteger territoriestotalLastvalue41 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 PlayerPrefs.SetString("territoriesTotal27", territoriestotalLastvalue41.ToString());
 
                 var benifitlvlmultiplication49 = BigInteger.Multiply(benifitlvlmultiplication43, BigInteger.Parse("300"));
                 var benifitremainder49 = BigInteger.Divide(benifitlvlmultiplication49, (BigInteger.Parse("100")));
-                var benifitlvlsubtraction47 = BigInteger.Subtract(benifitremainder49, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
+                var benifitlvlsubtraction47 = BigInteger.Subtract(territoriestotalLastvalue41, territoriestotalLastvalue41Old);
                 BigInteger territoriestotal = BigInteger.Parse(territorytotal) + benifitlvlsubtraction47;
                 PlayerPrefs.SetString("territorytotal", territoriestotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -190,12 +194,13 @@ public partial class GameManager : MonoBehaviour
                 var benifitlvlmultiplication54 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")), BigInteger.Parse("120"));
                 var benifitremainder53 = BigInteger.Divide(benifitlvlmultiplication54, (BigInteger.Parse("100")));
                 PlayerPrefs.SetString("territoriesBenifit27", benifitremainder53.ToString());
-                BigInteger territoriestotalLastvalue51 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal27")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27"));
+                BigInteger territoriestotalLastvalue51Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal27"));
+                BigInteger territoriestotalLastvalue51 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 PlayerPrefs.SetString("territoriesTotal27", territoriestotalLastvalue51.ToString());
 
                 var benifitlvlmultiplication59 = BigInteger.Multiply(benifitlvlmultiplication53, BigInteger.Parse("120"));
                 var benifitremainder59 = BigInteger.Divide(benifitlvlmultiplication59, (BigInteger.Parse("100")));
-                var benifitlvlsubtraction57 = BigInteger.Subtract(benifitremainder59, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
+                var benifitlvlsubtraction57 = BigInteger.Subtract(territoriestotalLastvalue51, territoriestotalLastvalue51Old);
                 BigInteger territoriestotal = BigInteger.Parse(territorytotal) + benifitlvlsubtraction57;
                 PlayerPrefs.SetString("territorytotal", territoriestotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");

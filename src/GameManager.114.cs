@@ -76,13 +76,14 @@ public partial class GameManager : MonoBehaviour
 				BigInteger temp5 = BigInteger.Divide (temp4, BigInteger.Parse("100"));
 				
 				PlayerPrefs.SetString("territoriesBenifit28",temp5.ToString());
-				BigInteger temp6 = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal28"))+BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28"));
+				BigInteger temp6Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal28"));
+				BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")));
 				PlayerPrefs.SetString ("territoriesTotal28",temp6.ToString());
 				
 				BigInteger temp7 = BigInteger.Multiply (temp3, BigInteger.Parse ("200"));
 				BigInteger temp8 = BigInteger.Divide (temp7, BigInteger.Parse("100"));
 				
-				BigInteger temp9 = BigInteger.Subtract (temp8, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")));
+				BigInteger temp9 = BigInteger.Subtract(temp6, temp6Old);
 				BigInteger temp10 = BigInteger.Parse (territorytotal) + temp9;
 				PlayerPrefs.SetString ("territorytotal",temp10.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");
@@ -111,13 +112,14 @@ public partial class GameManager : MonoBehaviour
 				BigInteger temp5 = BigInteger.Divide (temp4, BigInteger.Parse("100"));
 				
 				PlayerPrefs.SetString("territoriesBenifit28",temp5.ToString());
-				BigInteger temp6 = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal28"))+BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28"));
+				BigInteger temp6Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal28"));
+				BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")));
 				PlayerPrefs.SetString ("territoriesTotal28",temp6.ToString());
 				
 				BigInteger temp7 = BigInteger.Multiply (temp3, BigInteger.Parse ("200"));
 				BigInteger temp8 = BigInteger.Divide (temp7, BigInteger.Parse("100"));
 				
-				BigInteger temp9 = BigInteger.Subtract (temp8, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")));
+				BigInteger temp9 = BigInteger.Subtract(temp6, temp6Old);
 				BigInteger temp10 = BigInteger.Parse (territorytotal) + temp9;
 				PlayerPrefs.SetString ("territorytotal",temp10.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");
@@ -146,13 +148,14 @@ public partial class GameManager : MonoBehaviour
 				BigInteger temp5 = BigInteger.Divide (temp4, BigInteger.Parse("100"));
 				
 				PlayerPrefs.SetString("territoriesBenifit28",temp5.ToString());
-				BigInteger temp6 = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal28"))+BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28"));
+				BigInteger temp6Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal28"));
+				BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")));
 				PlayerPrefs.SetString ("territoriesTotal28",temp6.ToString());
 				
 				BigInteger temp7 = BigInteger.Multiply (temp3, BigInteger.Parse ("120"));
 				BigInteger temp8 = BigInteger.Divide (temp7, BigInteger.Parse("100"));
 				
-				BigInteger temp9 = BigInteger.Subtract (temp8, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")));
+				BigInteger temp9 = BigInteger.Subtract(temp6, temp6Old);
 				BigInteger temp10 = BigInteger.Parse (territorytotal) + temp9;
 				PlayerPrefs.SetString ("territorytotal",temp10.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");
@@ -181,13 +184,14 @@ public partial class GameManager : MonoBehaviour
 				BigInteger temp5 = BigInteger.Divide (temp4, BigInteger.Parse("100"));
 				
 				PlayerPrefs.SetString("territoriesBenifit28",temp5.ToString());
-				BigInteger temp6 = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal28"))+BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28"));
+				BigInteger temp6Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal28"));
+				BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")));
 				PlayerPrefs.SetString ("territoriesTotal28",temp6.ToString());
 				
 				BigInteger temp7 = BigInteger.Multiply (temp3, BigInteger.Parse ("200"));
 				BigInteger temp8 = BigInteger.Divide (temp7, BigInteger.Parse("100"));
 				
-				BigInteger temp9 = BigInteger.Subtract (temp8, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")));
+				BigInteger temp9 = BigInteger.Subtract(temp6, temp6Old);
 				BigInteger temp10 = BigInteger.Parse (territorytotal) + temp9;
 				PlayerPrefs.SetString ("territorytotal",temp10.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");
@@ -217,13 +221,14 @@ public partial class GameManager : MonoBehaviour
 				BigInteger temp5 = BigInteger.Divide (temp4, BigInteger.Parse("100"));
 				
 				PlayerPrefs.SetString("territoriesBenifit28",temp5.ToString());
-				BigInteger temp6 = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal28"))+BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28"));
+				BigInteger temp6Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal28"));
+				BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")));
 				PlayerPrefs.SetString ("territoriesTotal28",temp6.ToString());
 				
 				BigInteger temp7 = BigInteger.Multiply (temp3, BigInteger.Parse ("110"));
 				BigInteger temp8 = BigInteger.Divide (temp7, BigInteger.Parse("100"));
 				
-				BigInteger temp9 = BigInteger.Subtract (temp8, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")));
+				BigInteger temp9 = BigInteger.Subtract(temp6, temp6Old);
 				BigInteger temp10 = BigInteger.Parse (territorytotal) + temp9;
 				PlayerPrefs.SetString ("territorytotal",temp10.ToString());
 				territorytotal=PlayerPrefs.GetString("territorytotal");

@@ -76,12 +76,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit0", temp7.ToString());
 
-                BigInteger territoriestotaladdition1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+                BigInteger territoriestotaladdition1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+                BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
                 BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("200"));
                 BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
-                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriesbuddytemp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
+                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
                 PlayerPrefs.SetString("territorytotal", territorytotaladdition2.ToString());
@@ -106,12 +107,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit0", temp7.ToString());
 
-                BigInteger territoriestotaladdition1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+                BigInteger territoriestotaladdition1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+                BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
                 BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("200"));
                 BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
-                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriesbuddytemp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
+                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
                 PlayerPrefs.SetString("territorytotal", territorytotaladdition2.ToString());
@@ -138,12 +140,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit0", temp7.ToString());
 
-                BigInteger territoriestotaladdition1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+                BigInteger territoriestotaladdition1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+                BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
                 BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("300"));
                 BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
-                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriesbuddytemp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
+                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
                 PlayerPrefs.SetString("territorytotal", territorytotaladdition2.ToString());
@@ -170,12 +173,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit0", temp7.ToString());
 
-                BigInteger territoriestotaladdition1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+                BigInteger territoriestotaladdition1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+                BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
                 BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("300"));
                 BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
-                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriesbuddytemp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
+                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
                 PlayerPrefs.SetString("territorytotal", territorytotaladdition2.ToString());
@@ -201,12 +205,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit0", temp7.ToString());
 
-                BigInteger territoriestotaladdition1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+                BigInteger territoriestotaladdition1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+                BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
                 BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("400"));
                 BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
-                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriesbuddytemp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
+                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
                 PlayerPrefs.SetString("territorytotal", territorytotaladdition2.ToString());
@@ -232,12 +237,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit0", temp7.ToString());
 
-                BigInteger territoriestotaladdition1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+                BigInteger territoriestotaladdition1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+                BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
                 BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("400"));
                 BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
-                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriesbuddytemp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
+                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
                 PlayerPrefs.SetString("territorytotal", territorytotaladdition2.ToString());
@@ -263,12 +269,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit0", temp7.ToString());
 
-                BigInteger territoriestotaladdition1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+                BigInteger territoriestotaladdition1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+                BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
                 BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("400"));
                 BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
-                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriesbuddytemp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
+                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
                 PlayerPrefs.SetString("territorytotal", territorytotaladdition2.ToString());
@@ -294,12 +301,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit0", temp7.ToString());
 
-                BigInteger territoriestotaladdition1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+                BigInteger territoriestotaladdition1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+                BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
                 BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("500"));
                 BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
-                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriesbuddytemp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
+                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
                 PlayerPrefs.SetString("territorytotal", territorytotaladdition2.ToString());
@@ -326,12 +334,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit0", temp7.ToString());
 
-                BigInteger territoriestotaladdition1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+                BigInteger territoriestotaladdition1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+                BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
                 BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("300"));
                 BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
-                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriesbuddytemp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
+                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
                 PlayerPrefs.SetString("territorytotal", territorytotaladdition2.ToString());
@@ -357,12 +366,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit0", temp7.ToString());
 
-                BigInteger territoriestotaladdition1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+                BigInteger territoriestotaladdition1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+                BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
                 BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("300"));
                 BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
-                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriesbuddytemp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
+                BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
                 PlayerPrefs.SetString("territorytotal", territorytotaladdition2.ToString());

@@ -80,14 +80,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger x = BigInteger.Divide(t, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit1", x.ToString());
 
-                BigInteger totalbenifit1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1"));
+                BigInteger totalbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1"));
+                BigInteger totalbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
                 PlayerPrefs.SetString("territoriesTotal1", totalbenifit1.ToString());
 
 
 
                 BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("250"));
                 BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
-                BigInteger calcu1 = BigInteger.Subtract(d, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
+                BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
                 BigInteger total2 = BigInteger.Parse(territorytotal) + calcu1;
@@ -130,14 +131,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger x = BigInteger.Divide(t, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit1", x.ToString());
 
-                BigInteger totalbenifit1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1"));
+                BigInteger totalbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1"));
+                BigInteger totalbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
                 PlayerPrefs.SetString("territoriesTotal1", totalbenifit1.ToString());
 
 
 
                 BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("200"));
                 BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
-                BigInteger calcu1 = BigInteger.Subtract(d, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
+                BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
                 BigInteger total2 = BigInteger.Parse(territorytotal) + calcu1;
@@ -182,14 +184,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger x = BigInteger.Divide(t, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit1", x.ToString());
 
-                BigInteger totalbenifit1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1"));
+                BigInteger totalbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1"));
+                BigInteger totalbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
                 PlayerPrefs.SetString("territoriesTotal1", totalbenifit1.ToString());
 
 
 
                 BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("200"));
                 BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
-                BigInteger calcu1 = BigInteger.Subtract(d, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
+                BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
                 BigInteger total2 = BigInteger.Parse(territorytotal) + calcu1;
@@ -236,14 +239,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger x = BigInteger.Divide(t, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit1", x.ToString());
 
-                BigInteger totalbenifit1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1"));
+                BigInteger totalbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1"));
+                BigInteger totalbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
                 PlayerPrefs.SetString("territoriesTotal1", totalbenifit1.ToString());
 
 
 
                 BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("200"));
                 BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
-                BigInteger calcu1 = BigInteger.Subtract(d, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
+                BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
                 BigInteger total2 = BigInteger.Parse(territorytotal) + calcu1;
@@ -294,14 +298,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger x = BigInteger.Divide(t, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit1", x.ToString());
 
-                BigInteger totalbenifit1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1"));
+                BigInteger totalbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1"));
+                BigInteger totalbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
                 PlayerPrefs.SetString("territoriesTotal1", totalbenifit1.ToString());
 
 
 
                 BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("400"));
                 BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
-                BigInteger calcu1 = BigInteger.Subtract(d, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
+                BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
                 BigInteger total2 = BigInteger.Parse(territorytotal) + calcu1;
@@ -345,14 +350,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger x = BigInteger.Divide(t, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit1", x.ToString());
 
-                BigInteger totalbenifit1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1"));
+                BigInteger totalbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1"));
+                BigInteger totalbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
                 PlayerPrefs.SetString("territoriesTotal1", totalbenifit1.ToString());
 
 
 
                 BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("200"));
                 BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
-                BigInteger calcu1 = BigInteger.Subtract(d, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
+                BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
                 BigInteger total2 = BigInteger.Parse(territorytotal) + calcu1;
@@ -395,14 +401,15 @@ public partial class GameManager : MonoBehaviour
                 BigInteger x = BigInteger.Divide(t, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit1", x.ToString());
 
-                BigInteger totalbenifit1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1"));
+                BigInteger totalbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal1"));
+                BigInteger totalbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
                 PlayerPrefs.SetString("territoriesTotal1", totalbenifit1.ToString());
 
 
 
                 BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("600"));
                 BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
-                BigInteger calcu1 = BigInteger.Subtract(d, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
+                BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
                 BigInteger total2 = BigInteger.Parse(territorytotal) + calcu1;

@@ -74,13 +74,14 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger profit190 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit4", profit190.ToString ());
 
-				BigInteger updatedbenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4"));
+				BigInteger updatedbenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4"));
+				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
 				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("190"));
 				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
-				BigInteger extravalue = BigInteger.Subtract (finalresult, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
+				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
 				BigInteger newtotal = BigInteger.Parse (territorytotal) + extravalue;
 				PlayerPrefs.SetString ("territorytotal", newtotal.ToString ());
@@ -104,13 +105,14 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger profit200 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit4", profit200.ToString ());
 
-				BigInteger updatedbenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4"));
+				BigInteger updatedbenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4"));
+				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
 				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("200"));
 				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
-				BigInteger extravalue = BigInteger.Subtract (finalresult, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
+				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
 				BigInteger newtotal = BigInteger.Parse (territorytotal) + extravalue;
 				PlayerPrefs.SetString ("territorytotal", newtotal.ToString ());
@@ -134,13 +136,14 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger profit200 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit4", profit200.ToString ());
 
-				BigInteger updatedbenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4"));
+				BigInteger updatedbenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4"));
+				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
 				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("200"));
 				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
-				BigInteger extravalue = BigInteger.Subtract (finalresult, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
+				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
 				BigInteger newtotal = BigInteger.Parse (territorytotal) + extravalue;
 				PlayerPrefs.SetString ("territorytotal", newtotal.ToString ());
@@ -164,13 +167,14 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger profit200 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit4", profit200.ToString ());
 
-				BigInteger updatedbenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4"));
+				BigInteger updatedbenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4"));
+				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
 				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("200"));
 				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
-				BigInteger extravalue = BigInteger.Subtract (finalresult, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
+				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
 				BigInteger newtotal = BigInteger.Parse (territorytotal) + extravalue;
 				PlayerPrefs.SetString ("territorytotal", newtotal.ToString ());
@@ -195,13 +199,14 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger profit200 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit4", profit200.ToString ());
 
-				BigInteger updatedbenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4"));
+				BigInteger updatedbenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4"));
+				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
 				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("200"));
 				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
-				BigInteger extravalue = BigInteger.Subtract (finalresult, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
+				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
 				BigInteger newtotal = BigInteger.Parse (territorytotal) + extravalue;
 				PlayerPrefs.SetString ("territorytotal", newtotal.ToString ());
@@ -226,13 +231,14 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger profit400 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit4", profit400.ToString ());
 
-				BigInteger updatedbenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4"));
+				BigInteger updatedbenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4"));
+				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
 				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("400"));
 				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
-				BigInteger extravalue = BigInteger.Subtract (finalresult, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
+				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
 				BigInteger newtotal = BigInteger.Parse (territorytotal) + extravalue;
 				PlayerPrefs.SetString ("territorytotal", newtotal.ToString ());
@@ -257,13 +263,14 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger profit140 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit4", profit140.ToString ());
 
-				BigInteger updatedbenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4"));
+				BigInteger updatedbenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4"));
+				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
 				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("140"));
 				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
-				BigInteger extravalue = BigInteger.Subtract (finalresult, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
+				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
 				BigInteger newtotal = BigInteger.Parse (territorytotal) + extravalue;
 				PlayerPrefs.SetString ("territorytotal", newtotal.ToString ());
@@ -288,13 +295,14 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger profit140 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit4", profit140.ToString ());
 
-				BigInteger updatedbenifit = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4"));
+				BigInteger updatedbenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal4"));
+				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
 				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("140"));
 				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
-				BigInteger extravalue = BigInteger.Subtract (finalresult, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
+				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
 				BigInteger newtotal = BigInteger.Parse (territorytotal) + extravalue;
 				PlayerPrefs.SetString ("territorytotal", newtotal.ToString ());

@@ -74,12 +74,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
 
-                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5")) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5"));
+                BigInteger tempRaiseTotalOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5"));
+                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
                 BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("400"));
                 BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
-                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(getTerritoryTotalTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
+                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -103,12 +104,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
 
-                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5")) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5"));
+                BigInteger tempRaiseTotalOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5"));
+                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
                 BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("100"));
                 BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
-                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(getTerritoryTotalTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
+                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -132,12 +134,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
 
-                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5")) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5"));
+                BigInteger tempRaiseTotalOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5"));
+                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
                 BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("100"));
                 BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
-                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(getTerritoryTotalTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
+                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -161,12 +164,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
 
-                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5")) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5"));
+                BigInteger tempRaiseTotalOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5"));
+                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
                 BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("200"));
                 BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
-                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(getTerritoryTotalTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
+                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -190,12 +194,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
 
-                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5")) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5"));
+                BigInteger tempRaiseTotalOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5"));
+                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
                 BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("300"));
                 BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
-                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(getTerritoryTotalTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
+                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -219,12 +224,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
 
-                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5")) + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5"));
+                BigInteger tempRaiseTotalOld = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal5"));
+                BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
                 BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("200"));
                 BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
-                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(getTerritoryTotalTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
+                BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");

@@ -52,14 +52,15 @@ public partial class GameManager : MonoBehaviour {
 					BigInteger total4 = BigInteger.Divide (total3, BigInteger.Parse ("100"));
 					PlayerPrefs.SetString ("territoriesBenifit6", total4.ToString ());
 
-					BigInteger temporary5 = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal6")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6"));
+					BigInteger temporary5Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal6"));
+					BigInteger temporary5 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel6")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit6")));
 
 					PlayerPrefs.SetString ("territoriesTotal6", temporary5.ToString ());
 
 
 					BigInteger temporarytest1110= BigInteger.Multiply (tem3, BigInteger.Parse ("200"));
 					BigInteger temporarytest2110 = BigInteger.Divide (temporarytest1110, BigInteger.Parse ("100"));
-					BigInteger temporarytest3110 = BigInteger.Subtract (temporarytest2110, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")));
+					BigInteger temporarytest3110 = BigInteger.Subtract(temporary5, temporary5Old);
 					BigInteger temporarytest4110 = BigInteger.Parse (territorytotal) + temporarytest3110;
 					PlayerPrefs.SetString ("territorytotal", temporarytest4110.ToString ());
 					territorytotal = PlayerPrefs.GetString ("territorytotal");
@@ -82,13 +83,14 @@ public partial class GameManager : MonoBehaviour {
 					BigInteger total4 = BigInteger.Divide (total3, BigInteger.Parse ("100"));
 					PlayerPrefs.SetString ("territoriesBenifit6", total4.ToString ());
 
-					BigInteger temporary5 = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal6")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6"));
+					BigInteger temporary5Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal6"));
+					BigInteger temporary5 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel6")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit6")));
 
 					PlayerPrefs.SetString ("territoriesTotal6", temporary5.ToString ());
 
 					BigInteger temporarytest1= BigInteger.Multiply (tem3, BigInteger.Parse ("200"));
 					BigInteger temporarytest2 = BigInteger.Divide (temporarytest1, BigInteger.Parse ("100"));
-					BigInteger temporarytest3 = BigInteger.Subtract (temporarytest2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")));
+					BigInteger temporarytest3 = BigInteger.Subtract(temporary5, temporary5Old);
 					BigInteger temporarytest4 = BigInteger.Parse (territorytotal) + temporarytest3;
 					PlayerPrefs.SetString ("territorytotal", temporarytest4.ToString ());
 					territorytotal = PlayerPrefs.GetString ("territorytotal");
@@ -110,14 +112,15 @@ public partial class GameManager : MonoBehaviour {
 					BigInteger total4 = BigInteger.Divide (total3, BigInteger.Parse ("100"));
 					PlayerPrefs.SetString ("territoriesBenifit6", total4.ToString ());
 
-					BigInteger temporary5 = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal6")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6"));
+					BigInteger temporary5Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal6"));
+					BigInteger temporary5 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel6")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit6")));
 
 					PlayerPrefs.SetString ("territoriesTotal6", temporary5.ToString ());
 
 
 					BigInteger temporarytest1= BigInteger.Multiply (tem3, BigInteger.Parse ("200"));
 					BigInteger temporarytest2 = BigInteger.Divide (temporarytest1, BigInteger.Parse ("100"));
-					BigInteger temporarytest3 = BigInteger.Subtract (temporarytest2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")));
+					BigInteger temporarytest3 = BigInteger.Subtract(temporary5, temporary5Old);
 					BigInteger temporarytest4 = BigInteger.Parse (territorytotal) + temporarytest3;
 					PlayerPrefs.SetString ("territorytotal", temporarytest4.ToString ());
 					territorytotal = PlayerPrefs.GetString ("territorytotal");
@@ -137,14 +140,15 @@ public partial class GameManager : MonoBehaviour {
 					BigInteger total4 = BigInteger.Divide (total3, BigInteger.Parse ("100"));
 					PlayerPrefs.SetString ("territoriesBenifit6", total4.ToString ());
 
-					BigInteger temporary5 = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal6")) + BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6"));
+					BigInteger temporary5Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal6"));
+					BigInteger temporary5 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel6")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit6")));
 
 					PlayerPrefs.SetString ("territoriesTotal6", temporary5.ToString ());
 
 
 					BigInteger temporarytest1= BigInteger.Multiply (tem3, BigInteger.Parse ("200"));
 					BigInteger temporarytest2 = BigInteger.Divide (temporarytest1, BigInteger.Parse ("100"));
-					BigInteger temporarytest3 = BigInteger.Subtract (temporarytest2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")));
+					BigInteger temporarytest3 = BigInteger.Subtract(temporary5, temporary5Old);
 					BigInteger temporarytest4 = BigInteger.Parse (territorytotal) + temporarytest3;
 					PlayerPrefs.SetString ("territorytotal", temporarytest4.ToString ());
 					territorytotal = PlayerPrefs.GetString ("territorytotal");

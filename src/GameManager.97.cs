@@ -64,12 +64,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territories = BigInteger.Divide(territoriesrec, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit8", territories.ToString());
 
-                BigInteger territoriesLevel = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal8")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8"));
+                BigInteger territoriesLevelOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal8"));
+                BigInteger territoriesLevel = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                 PlayerPrefs.SetString("territoriesTotal8", territoriesLevel.ToString());
 
                 BigInteger territoriestotalcol = BigInteger.Multiply(territoriesLeveldec, BigInteger.Parse("130"));
                 BigInteger territoriestotaldiv = BigInteger.Divide(territoriestotalcol, BigInteger.Parse("100"));
-                BigInteger territoriestotalsub = BigInteger.Subtract(territoriestotaldiv, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
+                BigInteger territoriestotalsub = BigInteger.Subtract(territoriesLevel, territoriesLevelOld);
                 BigInteger territoriestotaladd = BigInteger.Parse(territorytotal) + territoriestotalsub;
                 PlayerPrefs.SetString("territorytotal" , territoriestotaladd.ToString());
                 territorytotal =  PlayerPrefs.GetString("territorytotal");
@@ -99,12 +100,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territories = BigInteger.Divide(territoriesrec, BigInteger.Parse("100"));// 1.7*
 				PlayerPrefs.SetString("territoriesBenifit8", territories.ToString());
 
-                BigInteger territoriesLevel = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal8")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8"));
+                BigInteger territoriesLevelOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal8"));
+                BigInteger territoriesLevel = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                 PlayerPrefs.SetString("territoriesTotal8", territoriesLevel.ToString());
 
 				BigInteger territoriestotalcol = BigInteger.Multiply(territoriesLeveldec, BigInteger.Parse("170"));
                 BigInteger territoriestotaldiv = BigInteger.Divide(territoriestotalcol, BigInteger.Parse("100"));
-				BigInteger territoriestotalsub = BigInteger.Subtract(territoriestotaldiv, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
+				BigInteger territoriestotalsub = BigInteger.Subtract(territoriesLevel, territoriesLevelOld);
                 BigInteger territoriestotaladd = BigInteger.Parse(territorytotal) + territoriestotalsub;
                 PlayerPrefs.SetString("territorytotal" , territoriestotaladd.ToString());
                 territorytotal =  PlayerPrefs.GetString("territorytotal");
@@ -132,12 +134,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territories = BigInteger.Divide(territoriesrec, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit8", territories.ToString());
 
-                BigInteger territoriesLevel = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal8")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8"));
+                BigInteger territoriesLevelOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal8"));
+                BigInteger territoriesLevel = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                 PlayerPrefs.SetString("territoriesTotal8", territoriesLevel.ToString());
 
 				BigInteger territoriestotalcol = BigInteger.Multiply(territoriesLeveldec, BigInteger.Parse("200"));
                 BigInteger territoriestotaldiv = BigInteger.Divide(territoriestotalcol, BigInteger.Parse("100"));
-                BigInteger territoriestotalsub = BigInteger.Subtract(territoriestotaldiv, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
+                BigInteger territoriestotalsub = BigInteger.Subtract(territoriesLevel, territoriesLevelOld);
                 BigInteger territoriestotaladd = BigInteger.Parse(territorytotal) + territoriestotalsub;
                 PlayerPrefs.SetString("territorytotal" , territoriestotaladd.ToString());
                 territorytotal =  PlayerPrefs.GetString("territorytotal");
@@ -166,12 +169,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territories = BigInteger.Divide(territoriesrec, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit8", territories.ToString());
 
-                BigInteger territoriesLevel = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal8")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8"));
+                BigInteger territoriesLevelOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal8"));
+                BigInteger territoriesLevel = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                 PlayerPrefs.SetString("territoriesTotal8", territoriesLevel.ToString());
 
 				BigInteger territoriestotalcol = BigInteger.Multiply(territoriesLeveldec, BigInteger.Parse("140"));
                 BigInteger territoriestotaldiv = BigInteger.Divide(territoriestotalcol, BigInteger.Parse("100"));
-                BigInteger territoriestotalsub = BigInteger.Subtract(territoriestotaldiv, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
+                BigInteger territoriestotalsub = BigInteger.Subtract(territoriesLevel, territoriesLevelOld);
                 BigInteger territoriestotaladd = BigInteger.Parse(territorytotal) + territoriestotalsub;
                 PlayerPrefs.SetString("territorytotal" , territoriestotaladd.ToString());
                 territorytotal =  PlayerPrefs.GetString("territorytotal");
@@ -197,12 +201,13 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territories = BigInteger.Divide(territoriesrec, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit8", territories.ToString());
 
-                BigInteger territoriesLevel = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal8")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8"));
+                BigInteger territoriesLevelOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal8"));
+                BigInteger territoriesLevel = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                 PlayerPrefs.SetString("territoriesTotal8", territoriesLevel.ToString());
 
 				BigInteger territoriestotalcol = BigInteger.Multiply(territoriesLeveldec, BigInteger.Parse("200"));
                 BigInteger territoriestotaldiv = BigInteger.Divide(territoriestotalcol, BigInteger.Parse("100"));
-                BigInteger territoriestotalsub = BigInteger.Subtract(territoriestotaldiv, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
+                BigInteger territoriestotalsub = BigInteger.Subtract(territoriesLevel, territoriesLevelOld);
                 BigInteger territoriestotaladd = BigInteger.Parse(territorytotal) + territoriestotalsub;
                 PlayerPrefs.SetString("territorytotal" , territoriestotaladd.ToString());
                 territorytotal =  PlayerPrefs.GetString("territorytotal");

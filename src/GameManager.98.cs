@@ -64,12 +64,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("200"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
-                BigInteger forTotal = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9"));
+                BigInteger forTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9"));
+                BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
                 BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("200"));
                 BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
-                BigInteger minusForBenifit = BigInteger.Subtract(reDivideValueTotal, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
+                BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -91,12 +92,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("200"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
-                BigInteger forTotal = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9"));
+                BigInteger forTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9"));
+                BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
                 BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("200"));
                 BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
-                BigInteger minusForBenifit = BigInteger.Subtract(reDivideValueTotal, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
+                BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -119,12 +121,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("200"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
-                BigInteger forTotal = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9"));
+                BigInteger forTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9"));
+                BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
                 BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("200"));
                 BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
-                BigInteger minusForBenifit = BigInteger.Subtract(reDivideValueTotal, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
+                BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -146,12 +149,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("300"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
-                BigInteger forTotal = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9"));
+                BigInteger forTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9"));
+                BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
                 BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("300"));
                 BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
-                BigInteger minusForBenifit = BigInteger.Subtract(reDivideValueTotal, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
+                BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -173,12 +177,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("200"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
-                BigInteger forTotal = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9"));
+                BigInteger forTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9"));
+                BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
                 BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("200"));
                 BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
-                BigInteger minusForBenifit = BigInteger.Subtract(reDivideValueTotal, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
+                BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
@@ -200,12 +205,13 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("200"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
-                BigInteger forTotal = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9"));
+                BigInteger forTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal9"));
+                BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
                 BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("200"));
                 BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
-                BigInteger minusForBenifit = BigInteger.Subtract(reDivideValueTotal, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
+                BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
                 territorytotal = PlayerPrefs.GetString("territorytotal");
