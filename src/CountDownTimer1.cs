@@ -15,6 +15,7 @@ public class CountDownTimer1 : MonoBehaviour {
     private DateTime oldDate;
     private int value;
     public bool activatetimer = false;
+    private bool resumeFromPause = true;
     public UILabel storeVideoLabel;
 
     private void Awake() {
@@ -61,12 +62,14 @@ public class CountDownTimer1 : MonoBehaviour {
 
     private void OnApplicationPause(bool isGamePause) {
         if (isGamePause) {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus) {
-        if (isGameFocus) {
+        if (isGameFocus && resumeFromPause) {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }

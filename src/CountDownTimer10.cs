@@ -15,6 +15,7 @@ public class CountDownTimer10 : MonoBehaviour {
     private DateTime oldDate;
     private int value;
     public bool activatetimer = false;
+    private bool resumeFromPause = true;
 
     private void Awake() {
         instance = this;
@@ -43,12 +44,14 @@ public class CountDownTimer10 : MonoBehaviour {
 
     private void OnApplicationPause(bool isGamePause) {
         if (isGamePause) {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus) {
-        if (isGameFocus) {
+        if (isGameFocus && resumeFromPause) {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }

@@ -18,6 +18,7 @@ public class CountDownTimer14 : MonoBehaviour {
     private DateTime oldDate;
     private int value;
     public bool activatetimer = false;
+    private bool resumeFromPause = true;
 
     private void Awake() {
         instance = this;
@@ -47,12 +48,14 @@ public class CountDownTimer14 : MonoBehaviour {
 
     private void OnApplicationPause(bool isGamePause) {
         if (isGamePause) {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus) {
-        if (isGameFocus) {
+        if (isGameFocus && resumeFromPause) {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }

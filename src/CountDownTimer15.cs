@@ -15,6 +15,7 @@ public class CountDownTimer15 : MonoBehaviour {
     private DateTime oldDate;
     private int value;
     public bool activatetimer = false;
+    private bool resumeFromPause = true;
 
     private void Awake() {
         instance = this;
@@ -45,12 +46,14 @@ public class CountDownTimer15 : MonoBehaviour {
 
     private void OnApplicationPause(bool isGamePause) {
         if (isGamePause) {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus) {
-        if (isGameFocus) {
+        if (isGameFocus && resumeFromPause) {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }

@@ -11,6 +11,7 @@ public class CountDownTimer16 : MonoBehaviour
     DateTime oldDate;
     int value;
     public bool activatetimer;
+    private bool resumeFromPause = true;
     public int counterValue = 20000;
 
 
@@ -57,6 +58,7 @@ public class CountDownTimer16 : MonoBehaviour
 
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
 
@@ -68,8 +70,9 @@ public class CountDownTimer16 : MonoBehaviour
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
 
             GoToMaximize();
         }

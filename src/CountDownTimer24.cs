@@ -11,6 +11,7 @@ public class CountDownTimer24 : MonoBehaviour
     DateTime oldDate;
     int value;
     public bool activatetimer;
+    private bool resumeFromPause = true;
     public int counterValue = 20000;
 
 
@@ -63,6 +64,7 @@ public class CountDownTimer24 : MonoBehaviour
 
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
 
@@ -74,8 +76,9 @@ public class CountDownTimer24 : MonoBehaviour
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
 
             GoToMaximize();
         }

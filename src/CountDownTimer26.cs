@@ -12,6 +12,7 @@ public class CountDownTimer26 : MonoBehaviour
     int value;
 
     public bool activatetimer;
+    private bool resumeFromPause = true;
 
     void Awake()
     {
@@ -52,14 +53,16 @@ public class CountDownTimer26 : MonoBehaviour
     {
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }

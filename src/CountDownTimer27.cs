@@ -12,6 +12,7 @@ public class CountDownTimer27 : MonoBehaviour
     int value;
 
     public bool activatetimer;
+    private bool resumeFromPause = true;
 
     void Awake()
     {
@@ -47,14 +48,16 @@ public class CountDownTimer27 : MonoBehaviour
     {
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }

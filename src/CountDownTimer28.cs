@@ -13,6 +13,7 @@ public class CountDownTimer28 : MonoBehaviour
     int value;
     public UILabel storeVideoLabel;
     public bool activatetimer;
+    private bool resumeFromPause = true;
 
     public GameObject active;
     public GameObject deactive;
@@ -68,14 +69,16 @@ public class CountDownTimer28 : MonoBehaviour
     {
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }

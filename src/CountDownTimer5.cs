@@ -11,6 +11,7 @@ public class CountDownTimer5 : MonoBehaviour
     DateTime oldDate;
     int value;
     public bool activatetimer;
+    private bool resumeFromPause = true;
 
     void Awake()
     {
@@ -43,14 +44,16 @@ public class CountDownTimer5 : MonoBehaviour
     {
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }

@@ -12,6 +12,7 @@ public class CountDownTimerRoom2 : MonoBehaviour
     int value;
     public UILabel submarinePopUpLabel;
     public bool activatetimer;
+    private bool resumeFromPause = true;
 
     void Awake()
     {
@@ -61,14 +62,16 @@ public class CountDownTimerRoom2 : MonoBehaviour
     {
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }

@@ -24,6 +24,7 @@ public class CountDownTimerRoom4 : MonoBehaviour {
     /// once.
     /// </summary>
     public bool activatetimer;
+    private bool resumeFromPause = true;
     /// <summary>
     /// Seconds left; the default is replaced whenever GoToMaximize finds a saved timestamp.
     /// </summary>
@@ -112,13 +113,15 @@ public class CountDownTimerRoom4 : MonoBehaviour {
     {
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
     }
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
             GoToMaximize();
         }
     }
@@ -155,7 +158,6 @@ public class CountDownTimerRoom4 : MonoBehaviour {
         // negative, which triggers expiry in Update. The cast drops fractional seconds.
         counterValue = PlayerPrefs.GetInt("specialtwofoodtimerchristmas") - (int)(currentDate - oldDate).TotalSeconds;
         PlayerPrefs.SetInt("specialtwofoodtimerchristmas", counterValue);
-        // Restamping means a later focus subtracts only the time after this point.
         PlayerPrefs.SetString("sysStringspecialtwofoodchristmas", System.DateTime.Now.ToBinary().ToString());
     }
 
