@@ -5,6 +5,7 @@ public partial class GameManager : MonoBehaviour
 public void eventResultBtnClick() {
     eventPopUp.SetActive(false);
     if (eventResultBool[0] == true) {
+        endRunningEventPerSec();
         tempmynumbertempevent1 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")), System.Numerics.BigInteger.Parse("10"));
         tempmynumbertempevent2 = System.Numerics.BigInteger.Divide(tempmynumbertempevent1, System.Numerics.BigInteger.Parse("100"));
         totaltempindicategamescoreevent = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) + tempmynumbertempevent2;
@@ -23,10 +24,7 @@ public void eventResultBtnClick() {
         eventResultBool[0] = false;
     }
     else if (eventResultBool[1] == true) {
-        if (IsInvoking("eventpersec")) {
-            perseceventtimer = perseceventtimertarget;
-            eventpersec();
-        }
+        endRunningEventPerSec();
         PlayerPrefs.SetString("eventmoneypersec", "15");
         PlayerPrefs.SetInt("eventmoneypersecactive", 1);
         InvokeRepeating("eventpersec", 1f, 1f);
@@ -49,6 +47,7 @@ public void eventResultBtnClick() {
         eventResultBool[2] = false;
     }
     else if (eventResultBool[3] == true) {
+        endRunningEventPerSec();
         tempmynumbertempevent1 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")), System.Numerics.BigInteger.Parse("30"));
         tempmynumbertempevent2 = System.Numerics.BigInteger.Divide(tempmynumbertempevent1, System.Numerics.BigInteger.Parse("100"));
         totaltempindicategamescoreevent = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - tempmynumbertempevent2;
@@ -71,6 +70,7 @@ public void eventResultBtnClick() {
         eventResultBool[4] = false;
     }
     else if (eventResultBool[5] == true) {
+        endRunningEventPerSec();
         PlayerPrefs.SetString("eventmoneyperclick", "-5");
         PlayerPrefs.SetInt("eventmoneyperclickactive", 1);
         InvokeRepeating("eventperclick", 1f, 1f);
@@ -97,6 +97,7 @@ public void eventResultBtnClick() {
         eventResultBool[6] = false;
     }
     else if (eventResultBool[7] == true) {
+        endRunningEventPerSec();
         tempmynumbertempevent1 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")), System.Numerics.BigInteger.Parse("20"));
         tempmynumbertempevent2 = System.Numerics.BigInteger.Divide(tempmynumbertempevent1, System.Numerics.BigInteger.Parse("100"));
         totaltempindicategamescoreevent = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - tempmynumbertempevent2;
@@ -115,6 +116,7 @@ public void eventResultBtnClick() {
         eventResultBool[7] = false;
     }
     else if (eventResultBool[8] == true) {
+        endRunningEventPerSec();
         tempmynumbertempevent1 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")), System.Numerics.BigInteger.Parse("10"));
         tempmynumbertempevent2 = System.Numerics.BigInteger.Divide(tempmynumbertempevent1, System.Numerics.BigInteger.Parse("100"));
         totaltempindicategamescoreevent = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - tempmynumbertempevent2;
@@ -145,6 +147,7 @@ public void eventResultBtnClick() {
         eventResultBool[9] = false;
     }
     else if (eventResultBool[10] == true) {
+        endRunningEventPerSec();
         tempmynumbertempevent1 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")), System.Numerics.BigInteger.Parse("20"));
         tempmynumbertempevent2 = System.Numerics.BigInteger.Divide(tempmynumbertempevent1, System.Numerics.BigInteger.Parse("100"));
         totaltempindicategamescoreevent = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - tempmynumbertempevent2;
@@ -215,6 +218,7 @@ public void eventResultBtnClick() {
         eventResultBool[14] = false;
     }
     else if (eventResultBool[15] == true) {
+        endRunningEventPerSec();
         PlayerPrefs.SetString("eventmoneypersec", "-20");
         PlayerPrefs.SetInt("eventmoneypersecactive", 1);
         InvokeRepeating("eventpersec", 1f, 1f);
@@ -225,6 +229,7 @@ public void eventResultBtnClick() {
         eventResultBool[15] = false;
     }
     else if (eventResultBool[16] == true) {
+        endRunningEventPerSec();
         PlayerPrefs.SetString("eventmoneyperclick", "-20");
         PlayerPrefs.SetInt("eventmoneyperclickactive", 1);
         InvokeRepeating("eventperclick", 1f, 1f);
@@ -241,6 +246,7 @@ public void eventResultBtnClick() {
         eventResultBool[16] = false;
     }
     else if (eventResultBool[17] == true) {
+        endRunningEventPerSec();
         tempmynumbertempevent1 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")), System.Numerics.BigInteger.Parse("20"));
         tempmynumbertempevent2 = System.Numerics.BigInteger.Divide(tempmynumbertempevent1, System.Numerics.BigInteger.Parse("100"));
         totaltempindicategamescoreevent = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) + tempmynumbertempevent2;
@@ -271,6 +277,7 @@ public void eventResultBtnClick() {
         eventResultBool[18] = false;
     }
     else if (eventResultBool[19] == true) {
+        endRunningEventPerSec();
         PlayerPrefs.SetString("eventmoneypersec", "-10");
         PlayerPrefs.SetInt("eventmoneypersecactive", 1);
         InvokeRepeating("eventpersec", 1f, 1f);
@@ -305,6 +312,7 @@ public void eventResultBtnClick() {
         eventResultBool[21] = false;
     }
     else if (eventResultBool[22] == true) {
+        endRunningEventPerSec();
         PlayerPrefs.SetString("eventmoneypersec", "-10");
         PlayerPrefs.SetInt("eventmoneypersecactive", 1);
         InvokeRepeating("eventpersec", 1f, 1f);
@@ -418,6 +426,13 @@ private void eventpersec()
         }
         FuntimerExtra();//for extra
         commonlabelterritoryvalues();
+    }
+}
+// Ends a per-second event that is still running, reverting its bonus, before another starts.
+private void endRunningEventPerSec() {
+    if (IsInvoking("eventpersec")) {
+        perseceventtimer = perseceventtimertarget;
+        eventpersec();
     }
 }
 private void commonEvent() {
