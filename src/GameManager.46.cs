@@ -419,6 +419,8 @@ public partial class GameManager : MonoBehaviour
             BigInteger operationCapacityscoreCalc = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit1"));
             PlayerPrefs.SetString("totalcapacity", operationCapacityscoreCalc.ToString());
 
+            commonlabeloperationvalues();
+
             BigInteger totalBenifit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit1")) + BigInteger.Parse("1500");
             PlayerPrefs.SetString("operationsBenifit1", totalBenifit.ToString());
             OperationsBenifit[1].text = Calculations(PlayerPrefs.GetString("operationsBenifit1"));
@@ -548,6 +550,8 @@ public partial class GameManager : MonoBehaviour
 
             BigInteger operationCapacityscoreCalc = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit3"));
             PlayerPrefs.SetString("totalcapacity", operationCapacityscoreCalc.ToString());
+
+            commonlabeloperationvalues();
 
 
             BigInteger totalBenifit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit3")) + BigInteger.Parse("6000");

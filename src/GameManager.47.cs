@@ -50,6 +50,8 @@ public partial class GameManager : MonoBehaviour
             var tmpTotalcapBenefit = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit5"));
             PlayerPrefs.SetString("totalcapacity", tmpTotalcapBenefit.ToString());
 
+            commonlabeloperationvalues();
+
             var tmpOpBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit5")) + BigInteger.Parse("160000");
             PlayerPrefs.SetString("operationsBenifit5", tmpOpBenefit.ToString());
 
@@ -205,6 +207,8 @@ public partial class GameManager : MonoBehaviour
             var tmpTotalcapBenefit = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit7"));
             PlayerPrefs.SetString("totalcapacity", tmpTotalcapBenefit.ToString());
 
+            commonlabeloperationvalues();
+
             var tmpOpBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit7")) + BigInteger.Parse("1200000");
             PlayerPrefs.SetString("operationsBenifit7", tmpOpBenefit.ToString());
             OperationsBenifit[7].text = Calculations(PlayerPrefs.GetString("operationsBenifit7"));
@@ -344,6 +348,8 @@ public partial class GameManager : MonoBehaviour
 
             var tmpTotalcapBenefit = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit9"));
             PlayerPrefs.SetString("totalcapacity", tmpTotalcapBenefit.ToString());
+
+            commonlabeloperationvalues();
 
             var tmpOpBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit9")) + BigInteger.Parse("56000000");
             PlayerPrefs.SetString("operationsBenifit9", tmpOpBenefit.ToString());
@@ -501,6 +507,8 @@ public partial class GameManager : MonoBehaviour
 
             var tmpTotalCpBenefit = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit11"));
             PlayerPrefs.SetString("totalcapacity", tmpTotalCpBenefit.ToString());
+
+            commonlabeloperationvalues();
 
             var tmpOpBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit11")) + BigInteger.Parse("40000000000");
             PlayerPrefs.SetString("operationsBenifit11", tmpOpBenefit.ToString());

@@ -87,6 +87,8 @@ public partial class GameManager : MonoBehaviour
 			}
 			BigInteger value2 = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit13"));
 			PlayerPrefs.SetString("totalcapacity", value2.ToString());
+
+			commonlabeloperationvalues();
 			BigInteger value3 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit13")) + BigInteger.Parse("2400000000000");
 			PlayerPrefs.SetString("operationsBenifit13", value3.ToString());
 			this.OperationsBenifit[13].text = this.Calculations(PlayerPrefs.GetString("operationsBenifit13"));
@@ -191,6 +193,8 @@ public partial class GameManager : MonoBehaviour
 			}
 			BigInteger value2 = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit15"));
 			PlayerPrefs.SetString("totalcapacity", value2.ToString());
+
+			commonlabeloperationvalues();
 			BigInteger value3 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit15")) + BigInteger.Parse("12000000000000");
 			PlayerPrefs.SetString("operationsBenifit15", value3.ToString());
 			this.OperationsBenifit[15].text = this.Calculations(PlayerPrefs.GetString("operationsBenifit15"));
@@ -292,6 +296,8 @@ public partial class GameManager : MonoBehaviour
 			}
 			BigInteger value2 = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit17"));
 			PlayerPrefs.SetString("totalcapacity", value2.ToString());
+
+			commonlabeloperationvalues();
 			BigInteger value3 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit17")) + BigInteger.Parse("7300000000000000");
 			PlayerPrefs.SetString("operationsBenifit17", value3.ToString());
 			this.OperationsBenifit[17].text = this.Calculations(PlayerPrefs.GetString("operationsBenifit17"));

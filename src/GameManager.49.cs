@@ -69,6 +69,8 @@ public partial class GameManager : MonoBehaviour
 			BigInteger totalcapacity = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit" + 19));
 			PlayerPrefs.SetString("totalcapacity", totalcapacity.ToString());
 
+			commonlabeloperationvalues();
+
 
 			BigInteger OperationsBenifititemvalue = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit" + 19)) + BigInteger.Parse("67000000000000000");
 			PlayerPrefs.SetString("operationsBenifit" + 19, OperationsBenifititemvalue.ToString());
@@ -231,6 +233,8 @@ public partial class GameManager : MonoBehaviour
 			BigInteger totalcapacity = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit" + 21));
 			PlayerPrefs.SetString("totalcapacity", totalcapacity.ToString());
 
+			commonlabeloperationvalues();
+
 			BigInteger OperationsBenifititemvalue = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit" + 21)) + BigInteger.Parse("220000000000000000000");
 			PlayerPrefs.SetString("operationsBenifit" + 21, OperationsBenifititemvalue.ToString());
 			OperationsBenifit[21].text = Calculations(PlayerPrefs.GetString("operationsBenifit" + 21));
@@ -365,6 +369,8 @@ public partial class GameManager : MonoBehaviour
 			BigInteger totalcapacity = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit" + 23));
 			PlayerPrefs.SetString("totalcapacity", totalcapacity.ToString());
 
+			commonlabeloperationvalues();
+
 			BigInteger OperationsBenifititemvalue = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit" + 23)) + BigInteger.Parse("8800000000000000000000");
 			PlayerPrefs.SetString("operationsBenifit" + 23, OperationsBenifititemvalue.ToString());
 			OperationsBenifit[23].text = Calculations(PlayerPrefs.GetString("operationsBenifit" + 23));
@@ -498,6 +504,8 @@ public partial class GameManager : MonoBehaviour
 
 			BigInteger totalcapacity = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit" + 25));
 			PlayerPrefs.SetString("totalcapacity", totalcapacity.ToString());
+
+			commonlabeloperationvalues();
 
 			BigInteger OperationsBenifititemvalue = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit" + 25)) + BigInteger.Parse("14000000000000000000000");
 			PlayerPrefs.SetString("operationsBenifit" + 25, OperationsBenifititemvalue.ToString());
