@@ -44,4 +44,18 @@ public class BoostTimerTests
         Program.Run("tap WeedPacket");
         Assert.Equal("16000", NewGame.Score);
     }
+
+    [Fact]
+    public void AFocusRegainedWithoutAPauseLeavesTheBoostsCountAlone()
+    {
+        Boosted();
+        // The running count has already taken off the ten minutes since the boost was stamped.
+        PlayerPrefs.SetString("sysStringmagicmoneyperclicktwohours", DateTime.Now.AddMinutes(-10).ToBinary().ToString());
+        int left = CountDownTimer9.instance.counterValue;
+
+        Engine.Broadcast("OnApplicationFocus", false);
+        Engine.Broadcast("OnApplicationFocus", true);
+
+        Assert.Equal(left, CountDownTimer9.instance.counterValue);
+    }
 }

@@ -27,4 +27,22 @@ public class EventTests
         Assert.Equal((1000001 - 200000).ToString(), NewGame.Score);
         Assert.False(game.eventPopUp.activeSelf);
     }
+
+    [Fact]
+    public void ASecondPerSecondEventEndsTheFirstAndTheRateComesBackWhenItEnds()
+    {
+        NewGame.Start();
+        int rate = PlayerPrefs.GetInt("persecond");
+        for (int times = 0; times < 2; times++)
+        {
+            PlayerPrefs.SetInt("newEventDisplayCheck1", 1);
+            Program.Run("eventGreenBtnClick");
+            Program.Run("eventResultBtnClick");
+            Program.Run("wait 5");
+        }
+        Assert.Equal(rate + 15, PlayerPrefs.GetInt("persecond"));
+
+        Program.Run("wait 20");
+        Assert.Equal(rate, PlayerPrefs.GetInt("persecond"));
+    }
 }

@@ -57,4 +57,20 @@ public class FarmTests
         Assert.Equal("0", PlayerPrefs.GetString("earnedvalue"));
         Assert.True(game.watchAdpopup.activeSelf);
     }
+
+    [Fact]
+    public void AnEndedBongBonusAddsNothingToTheNextMinute()
+    {
+        Farming();
+        PlayerPrefs.SetInt("bongBarValue2", 1);
+        PlayerPrefs.SetInt("bongPercentageValue2", 10);
+        CountDownTimer.instance.counterValue = 59;
+        Program.Run("wait 1");
+        Assert.Equal("1200", PlayerPrefs.GetString("earnedvalue"));
+
+        PlayerPrefs.SetInt("bongBarValue2", 0);
+        CountDownTimer.instance.counterValue = 59;
+        Program.Run("wait 1");
+        Assert.Equal("1300", PlayerPrefs.GetString("earnedvalue"));
+    }
 }

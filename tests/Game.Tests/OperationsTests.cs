@@ -16,6 +16,7 @@ public class OperationsTests
         Program.Run("CabineCinderella99Click");
         Assert.Equal("13820", NewGame.Score);
         Assert.Equal("4600", PlayerPrefs.GetString("totalcapacity"));
+        Assert.EndsWith("/ 4.60K", game.farmTotalCapacity.text);
         Assert.False(game.storePopUp.activeSelf);
     }
 

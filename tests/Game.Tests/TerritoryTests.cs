@@ -30,4 +30,21 @@ public class TerritoryTests
         Assert.Equal("15000", NewGame.Score);
         Assert.Equal(level, PlayerPrefs.GetString("territoriesLevel10"));
     }
+
+    [Fact]
+    public void AtARaiseLevelTheTerritorysTotalIsLevelTimesBenefitAndTheOverallTotalRisesAlike()
+    {
+        NewGame.Start();
+        PlayerPrefs.SetString("gamescore", "100000000");
+        for (int level = 1; level < 5; level++) Program.Run("MoscowRussiaClick");
+        string territoryBefore = PlayerPrefs.GetString("territoriesTotal0");
+        string overallBefore = PlayerPrefs.GetString("territorytotal");
+
+        Program.Run("MoscowRussiaClick");
+
+        Assert.Equal("5", PlayerPrefs.GetString("territoriesLevel0"));
+        int territory = int.Parse(PlayerPrefs.GetString("territoriesTotal0"));
+        Assert.Equal(5 * int.Parse(PlayerPrefs.GetString("territoriesBenifit0")), territory);
+        Assert.Equal(territory - int.Parse(territoryBefore), int.Parse(PlayerPrefs.GetString("territorytotal")) - int.Parse(overallBefore));
+    }
 }
