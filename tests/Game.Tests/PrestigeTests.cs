@@ -75,4 +75,16 @@ public class PrestigeTests
         Assert.Equal("2000000000000", NewGame.Score);
         Assert.True(game.presstigePopUP.activeSelf);
     }
+
+    [Fact]
+    public void WithEveryTierDoneOnlyTheCompletionPopupShows()
+    {
+        GameManager game = NewGame.Start();
+        foreach (int tier in new[] { 1, 2, 5, 11, 17, 20, 23, 26, 32, 35 }) PlayerPrefs.SetInt("restart" + tier + "Click", 1);
+
+        Program.Run("promtAtBongPopup");
+
+        Assert.True(game.prestigeCompletePopup.activeSelf);
+        Assert.False(game.presstigePopUP.activeSelf);
+    }
 }
