@@ -149,7 +149,7 @@ public static class Scene
 
     /// <summary>
     /// The scene objects that several fields share: activateobjects[i] is the edit piece movable{i+1}
-    /// (GameManager.88.cs takes DragMove{i+1} from it; each DragMoveN finds its piece by that name),
+    /// (GameManager.StartInitialization.cs takes DragMove{i+1} from it; each DragMoveN finds its piece by that name),
     /// which carries that DragMove, DragMoveObjects' field for it, and its collider and sprite
     /// (activateobjectsBC[i], activateobjectsUI2D[i]); pegionObject carries birdArrival.
     /// </summary>
