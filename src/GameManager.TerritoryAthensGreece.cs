@@ -67,8 +67,6 @@ public partial class GameManager : MonoBehaviour {
 
 			commonlabelterritoryvalues ();
             if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")) == 5) {
-				BigInteger sublevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")), BigInteger.Parse ("1"));
-				BigInteger diffexist = BigInteger.Multiply (sublevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
 
 				BigInteger profit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")), BigInteger.Parse ("190"));
 				BigInteger profit190 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
@@ -78,8 +76,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
-				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("190"));
-				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
 				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
@@ -98,8 +94,6 @@ public partial class GameManager : MonoBehaviour {
                 StartCoroutine(raisePopupClose(3f));
 			}
              if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")) == 15) {
-				BigInteger sublevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")), BigInteger.Parse ("1"));
-				BigInteger diffexist = BigInteger.Multiply (sublevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
 
 				BigInteger profit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")), BigInteger.Parse ("200"));
 				BigInteger profit200 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
@@ -109,8 +103,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
-				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("200"));
-				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
 				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
@@ -129,8 +121,6 @@ public partial class GameManager : MonoBehaviour {
                 StartCoroutine(raisePopupClose(3f));
 			}
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")) == 35) {
-				BigInteger sublevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")), BigInteger.Parse ("1"));
-				BigInteger diffexist = BigInteger.Multiply (sublevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
 
 				BigInteger profit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")), BigInteger.Parse ("200"));
 				BigInteger profit200 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
@@ -140,8 +130,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
-				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("200"));
-				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
 				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
@@ -160,8 +148,6 @@ public partial class GameManager : MonoBehaviour {
                 StartCoroutine(raisePopupClose(3f));
 			}
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")) == 40) {
-				BigInteger sublevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")), BigInteger.Parse ("1"));
-				BigInteger diffexist = BigInteger.Multiply (sublevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
 				//Double benift 
 				BigInteger profit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")), BigInteger.Parse ("200"));
 				BigInteger profit200 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
@@ -171,8 +157,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
-				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("200"));
-				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
 				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
@@ -192,8 +176,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")) == 50) {
-				BigInteger sublevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")), BigInteger.Parse ("1"));
-				BigInteger diffexist = BigInteger.Multiply (sublevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
 
 				BigInteger profit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")), BigInteger.Parse ("200"));
 				BigInteger profit200 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
@@ -203,8 +185,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
-				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("200"));
-				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
 				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
@@ -224,8 +204,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")) == 80) {
-				BigInteger sublevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")), BigInteger.Parse ("1"));
-				BigInteger diffexist = BigInteger.Multiply (sublevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
 
 				BigInteger profit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")), BigInteger.Parse ("400"));
 				BigInteger profit400 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
@@ -235,8 +213,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
-				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("400"));
-				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
 				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
@@ -256,8 +232,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")) == 88) {
-				BigInteger sublevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")), BigInteger.Parse ("1"));
-				BigInteger diffexist = BigInteger.Multiply (sublevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
 
 				BigInteger profit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")), BigInteger.Parse ("140"));
 				BigInteger profit140 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
@@ -267,8 +241,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
-				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("140"));
-				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
 				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 
@@ -288,8 +260,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")) == 100) {
-				BigInteger sublevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel4")), BigInteger.Parse ("1"));
-				BigInteger diffexist = BigInteger.Multiply (sublevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")));
 
 				BigInteger profit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit4")), BigInteger.Parse ("140"));
 				BigInteger profit140 = BigInteger.Divide (profit, BigInteger.Parse ("100"));
@@ -299,8 +269,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger updatedbenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel4")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")));
 				PlayerPrefs.SetString ("territoriesTotal4", updatedbenifit.ToString ());
 
-				BigInteger ngtotal = BigInteger.Multiply (diffexist, BigInteger.Parse ("140"));
-				BigInteger finalresult = BigInteger.Divide (ngtotal, BigInteger.Parse ("100"));
 
 				BigInteger extravalue = BigInteger.Subtract(updatedbenifit, updatedbenifitOld);
 

@@ -54,16 +54,12 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")) == 5)
             {
-                BigInteger subbigintreger = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")), BigInteger.Parse("1"));
-                BigInteger preTotalBenifit = BigInteger.Multiply(subbigintreger, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")));
                 BigInteger changepercentageval = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")),BigInteger.Parse("500"));
                 BigInteger calCulate = BigInteger.Divide(changepercentageval, BigInteger.Parse("100")); 
                 PlayerPrefs.SetString("territoriesBenifit10", calCulate.ToString());
                 BigInteger tempsumterritoriesTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal10"));
                 BigInteger tempsumterritoriesTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")));
                 PlayerPrefs.SetString("territoriesTotal10", tempsumterritoriesTotal.ToString());
-                BigInteger AfterTotalBenifit = BigInteger.Multiply(preTotalBenifit, BigInteger.Parse("500"));
-                BigInteger newBigint = BigInteger.Divide(AfterTotalBenifit, BigInteger.Parse("100")); 
                 BigInteger subTotalVal = BigInteger.Subtract(tempsumterritoriesTotal, tempsumterritoriesTotalOld);
                 BigInteger raisedterritorytotal = BigInteger.Parse(territorytotal) + subTotalVal;
                 PlayerPrefs.SetString("territorytotal", raisedterritorytotal.ToString());
@@ -81,16 +77,12 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")) == 15)
             {
-                BigInteger subbigintreger = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")), BigInteger.Parse("1"));
-                BigInteger preTotalBenifit = BigInteger.Multiply(subbigintreger, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")));
                 BigInteger changepercentageval = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")), BigInteger.Parse("300"));
                 BigInteger calCulate = BigInteger.Divide(changepercentageval, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit10", calCulate.ToString());
                 BigInteger tempsumterritoriesTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal10"));
                 BigInteger tempsumterritoriesTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")));
                 PlayerPrefs.SetString("territoriesTotal10", tempsumterritoriesTotal.ToString());
-                BigInteger AfterTotalBenifit = BigInteger.Multiply(preTotalBenifit, BigInteger.Parse("300"));
-                BigInteger newBigint = BigInteger.Divide(AfterTotalBenifit, BigInteger.Parse("100"));
                 BigInteger subTotalVal = BigInteger.Subtract(tempsumterritoriesTotal, tempsumterritoriesTotalOld);
                 BigInteger raisedterritorytotal = BigInteger.Parse(territorytotal) + subTotalVal;
                 PlayerPrefs.SetString("territorytotal", raisedterritorytotal.ToString());
@@ -108,16 +100,12 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")) == 30)
             {
-                BigInteger subbigintreger = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")), BigInteger.Parse("1"));
-                BigInteger preTotalBenifit = BigInteger.Multiply(subbigintreger, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")));
                 BigInteger changepercentageval = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")), BigInteger.Parse("500"));
                 BigInteger calCulate = BigInteger.Divide(changepercentageval, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit10", calCulate.ToString());
                 BigInteger tempsumterritoriesTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal10"));
                 BigInteger tempsumterritoriesTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")));
                 PlayerPrefs.SetString("territoriesTotal10", tempsumterritoriesTotal.ToString());
-                BigInteger AfterTotalBenifit = BigInteger.Multiply(preTotalBenifit, BigInteger.Parse("500"));
-                BigInteger newBigint = BigInteger.Divide(AfterTotalBenifit, BigInteger.Parse("100"));
                 BigInteger subTotalVal = BigInteger.Subtract(tempsumterritoriesTotal, tempsumterritoriesTotalOld);
                 BigInteger raisedterritorytotal = BigInteger.Parse(territorytotal) + subTotalVal;
                 PlayerPrefs.SetString("territorytotal", raisedterritorytotal.ToString());
@@ -135,16 +123,12 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")) == 80)
             {
-                BigInteger subbigintreger = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")), BigInteger.Parse("1"));
-                BigInteger preTotalBenifit = BigInteger.Multiply(subbigintreger, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")));
                 BigInteger changepercentageval = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")), BigInteger.Parse("200"));
                 BigInteger calCulate = BigInteger.Divide(changepercentageval, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit10", calCulate.ToString());
                 BigInteger tempsumterritoriesTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal10"));
                 BigInteger tempsumterritoriesTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")));
                 PlayerPrefs.SetString("territoriesTotal10", tempsumterritoriesTotal.ToString());
-                BigInteger AfterTotalBenifit = BigInteger.Multiply(preTotalBenifit, BigInteger.Parse("200"));
-                BigInteger newBigint = BigInteger.Divide(AfterTotalBenifit, BigInteger.Parse("100"));
                 BigInteger subTotalVal = BigInteger.Subtract(tempsumterritoriesTotal, tempsumterritoriesTotalOld);
                 BigInteger raisedterritorytotal = BigInteger.Parse(territorytotal) + subTotalVal;
                 PlayerPrefs.SetString("territorytotal", raisedterritorytotal.ToString());
@@ -162,16 +146,12 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")) == 90)
             {
-                BigInteger subbigintreger = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")), BigInteger.Parse("1"));
-                BigInteger preTotalBenifit = BigInteger.Multiply(subbigintreger, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")));
                 BigInteger changepercentageval = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")), BigInteger.Parse("300"));
                 BigInteger calCulate = BigInteger.Divide(changepercentageval, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit10", calCulate.ToString());
                 BigInteger tempsumterritoriesTotalOld = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal10"));
                 BigInteger tempsumterritoriesTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel10")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")));
                 PlayerPrefs.SetString("territoriesTotal10", tempsumterritoriesTotal.ToString());
-                BigInteger AfterTotalBenifit = BigInteger.Multiply(preTotalBenifit, BigInteger.Parse("300"));
-                BigInteger newBigint = BigInteger.Divide(AfterTotalBenifit, BigInteger.Parse("100"));
                 BigInteger subTotalVal = BigInteger.Subtract(tempsumterritoriesTotal, tempsumterritoriesTotalOld);
                 BigInteger raisedterritorytotal = BigInteger.Parse(territorytotal) + subTotalVal;
                 PlayerPrefs.SetString("territorytotal", raisedterritorytotal.ToString());

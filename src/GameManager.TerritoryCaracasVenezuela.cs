@@ -57,8 +57,6 @@ public partial class GameManager : MonoBehaviour
 
 			if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")) == 10)
 			{
-				BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse("1"));
-				BigInteger trmplevelTotal = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
 				BigInteger trmplevelTotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")), BigInteger.Parse("200"));
 				BigInteger trmplevelTotal2 = BigInteger.Divide(trmplevelTotal1, BigInteger.Parse("100"));
 
@@ -68,8 +66,6 @@ public partial class GameManager : MonoBehaviour
 				BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
-				BigInteger temp1 = BigInteger.Multiply (trmplevelTotal, BigInteger.Parse ("200"));
-				BigInteger temp2 = BigInteger.Divide (temp1, BigInteger.Parse ("100"));
 				BigInteger temp3 = BigInteger.Subtract (trmptotal2, trmptotalOld);
 				BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
@@ -92,8 +88,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")) == 25)
             {
-                BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse("1"));
-                BigInteger trmplevelTotal = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 BigInteger trmplevelTotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")), BigInteger.Parse("200"));
                 BigInteger trmplevelTotal2 = BigInteger.Divide(trmplevelTotal1, BigInteger.Parse("100"));
 
@@ -103,8 +97,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
-                BigInteger temp1 = BigInteger.Multiply(trmplevelTotal, BigInteger.Parse("200"));
-                BigInteger temp2 = BigInteger.Divide(temp1, BigInteger.Parse("100"));
                 BigInteger temp3 = BigInteger.Subtract(trmptotal2, trmptotalOld);
                 BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
@@ -127,8 +119,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")) == 44)
             {
-                BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse("1"));
-                BigInteger trmplevelTotal = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 BigInteger trmplevelTotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")), BigInteger.Parse("300"));
                 BigInteger trmplevelTotal2 = BigInteger.Divide(trmplevelTotal1, BigInteger.Parse("100"));
 
@@ -138,8 +128,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
-                BigInteger temp1 = BigInteger.Multiply(trmplevelTotal, BigInteger.Parse("300"));
-                BigInteger temp2 = BigInteger.Divide(temp1, BigInteger.Parse("100"));
                 BigInteger temp3 = BigInteger.Subtract(trmptotal2, trmptotalOld);
                 BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
@@ -162,8 +150,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")) == 55)
             {
-                BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse("1"));
-                BigInteger trmplevelTotal = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 BigInteger trmplevelTotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")), BigInteger.Parse("500"));
                 BigInteger trmplevelTotal2 = BigInteger.Divide(trmplevelTotal1, BigInteger.Parse("100"));
 
@@ -173,8 +159,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
-                BigInteger temp1 = BigInteger.Multiply(trmplevelTotal, BigInteger.Parse("500"));
-                BigInteger temp2 = BigInteger.Divide(temp1, BigInteger.Parse("100"));
                 BigInteger temp3 = BigInteger.Subtract(trmptotal2, trmptotalOld);
                 BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
@@ -197,8 +181,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")) == 66)
             {
-                BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse("1"));
-                BigInteger trmplevelTotal = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 BigInteger trmplevelTotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")), BigInteger.Parse("300"));
                 BigInteger trmplevelTotal2 = BigInteger.Divide(trmplevelTotal1, BigInteger.Parse("100"));
 
@@ -208,8 +190,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
-                BigInteger temp1 = BigInteger.Multiply(trmplevelTotal, BigInteger.Parse("300"));
-                BigInteger temp2 = BigInteger.Divide(temp1, BigInteger.Parse("100"));
                 BigInteger temp3 = BigInteger.Subtract(trmptotal2, trmptotalOld);
                 BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());
@@ -232,8 +212,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")) == 99)
             {
-                BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse("1"));
-                BigInteger trmplevelTotal = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 BigInteger trmplevelTotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")), BigInteger.Parse("300"));
                 BigInteger trmplevelTotal2 = BigInteger.Divide(trmplevelTotal1, BigInteger.Parse("100"));
 
@@ -243,8 +221,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger trmptotal2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + "26")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + "26")));
                 PlayerPrefs.SetString("territoriesTotal" + "26", trmptotal2.ToString());
 
-                BigInteger temp1 = BigInteger.Multiply(trmplevelTotal, BigInteger.Parse("300"));
-                BigInteger temp2 = BigInteger.Divide(temp1, BigInteger.Parse("100"));
                 BigInteger temp3 = BigInteger.Subtract(trmptotal2, trmptotalOld);
                 BigInteger tempterritorytotal2 = BigInteger.Parse(territorytotal) + temp3;
                 PlayerPrefs.SetString("territorytotal", tempterritorytotal2.ToString());

@@ -54,8 +54,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")) == 5)
             {
-                BigInteger n2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")), BigInteger.Parse("1"));
-                BigInteger n3 = BigInteger.Multiply(n2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
 
                 BigInteger x1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")), BigInteger.Parse("300"));
                 BigInteger y1 = BigInteger.Divide(x1, BigInteger.Parse("100"));
@@ -66,8 +64,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal14", x2.ToString());
 
 
-                BigInteger portValue = BigInteger.Multiply(n3, BigInteger.Parse("300"));
-                BigInteger portValue1 = BigInteger.Divide(portValue, BigInteger.Parse("100"));
                 BigInteger portValue2 = BigInteger.Subtract(x2, x2Old);
                 BigInteger portValue3 = BigInteger.Parse(territorytotal) + portValue2;
                 PlayerPrefs.SetString("territorytotal", portValue3.ToString());
@@ -86,8 +82,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")) == 25)
             {
-                BigInteger n2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")), BigInteger.Parse("1"));
-                BigInteger n3 = BigInteger.Multiply(n2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
 
                 BigInteger x1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")), BigInteger.Parse("300"));
                 BigInteger y1 = BigInteger.Divide(x1, BigInteger.Parse("100"));
@@ -98,8 +92,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal14", x2.ToString());
 
 
-                BigInteger portValue = BigInteger.Multiply(n3, BigInteger.Parse("300"));
-                BigInteger portValue1 = BigInteger.Divide(portValue, BigInteger.Parse("100"));
                 BigInteger portValue2 = BigInteger.Subtract(x2, x2Old);
                 BigInteger portValue3 = BigInteger.Parse(territorytotal) + portValue2;
                 PlayerPrefs.SetString("territorytotal", portValue3.ToString());
@@ -118,8 +110,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")) == 35)
             {
-                BigInteger n2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")), BigInteger.Parse("1"));
-                BigInteger n3 = BigInteger.Multiply(n2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
 
                 BigInteger x1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")), BigInteger.Parse("400"));
                 BigInteger y1 = BigInteger.Divide(x1, BigInteger.Parse("100"));
@@ -130,8 +120,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal14", x2.ToString());
 
 
-                BigInteger portValue = BigInteger.Multiply(n3, BigInteger.Parse("400"));
-                BigInteger portValue1 = BigInteger.Divide(portValue, BigInteger.Parse("100"));
                 BigInteger portValue2 = BigInteger.Subtract(x2, x2Old);
                 BigInteger portValue3 = BigInteger.Parse(territorytotal) + portValue2;
                 PlayerPrefs.SetString("territorytotal", portValue3.ToString());
@@ -150,8 +138,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")) == 50)
             {
-                BigInteger n2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")), BigInteger.Parse("1"));
-                BigInteger n3 = BigInteger.Multiply(n2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
 
                 BigInteger x1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")), BigInteger.Parse("500"));
                 BigInteger y1 = BigInteger.Divide(x1, BigInteger.Parse("100"));
@@ -162,8 +148,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal14", x2.ToString());
 
 
-                BigInteger portValue = BigInteger.Multiply(n3, BigInteger.Parse("500"));
-                BigInteger portValue1 = BigInteger.Divide(portValue, BigInteger.Parse("100"));
                 BigInteger portValue2 = BigInteger.Subtract(x2, x2Old);
                 BigInteger portValue3 = BigInteger.Parse(territorytotal) + portValue2;
                 PlayerPrefs.SetString("territorytotal", portValue3.ToString());
@@ -182,8 +166,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")) == 100)
             {
-                BigInteger n2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel14")), BigInteger.Parse("1"));
-                BigInteger n3 = BigInteger.Multiply(n2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")));
 
                 BigInteger x1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")), BigInteger.Parse("600"));
                 BigInteger y1 = BigInteger.Divide(x1, BigInteger.Parse("100"));
@@ -194,8 +176,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal14", x2.ToString());
 
 
-                BigInteger portValue = BigInteger.Multiply(n3, BigInteger.Parse("600"));
-                BigInteger portValue1 = BigInteger.Divide(portValue, BigInteger.Parse("100"));
                 BigInteger portValue2 = BigInteger.Subtract(x2, x2Old);
                 BigInteger portValue3 = BigInteger.Parse(territorytotal) + portValue2;
                 PlayerPrefs.SetString("territorytotal", portValue3.ToString());

@@ -65,9 +65,7 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")) == 9)
             {
 
-                BigInteger firstc = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse("1"));
 
-                BigInteger firsttmpfinalc = BigInteger.Multiply(firstc, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 BigInteger second = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")), BigInteger.Parse("320"));
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
@@ -78,8 +76,6 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotalc.ToString());
 
-                BigInteger secondtmpfinalc = BigInteger.Multiply(firsttmpfinalc, BigInteger.Parse("320"));
-                BigInteger secondtmpfinalfinalc = BigInteger.Divide(secondtmpfinalc, BigInteger.Parse("100"));
 
                 BigInteger newpricec = BigInteger.Subtract(newtotalc, newtotalcOld);
 
@@ -103,9 +99,7 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")) == 15)
             {
 
-                BigInteger temp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse("1"));
 
-                BigInteger tempfinal = BigInteger.Multiply(temp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 BigInteger second = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")), BigInteger.Parse("200"));
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
@@ -116,8 +110,6 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotal.ToString());
 
-                BigInteger secondtmpfinal = BigInteger.Multiply(tempfinal, BigInteger.Parse("200"));
-                BigInteger secondtmpfinalfinal = BigInteger.Divide(secondtmpfinal, BigInteger.Parse("100"));
                 BigInteger newprice = BigInteger.Subtract(newtotal, newtotalOld);
 
                 BigInteger newpricess = BigInteger.Parse(territorytotal) + newprice;
@@ -140,9 +132,7 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")) == 40)
             {
 
-                BigInteger tempc = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse("1"));
 
-                BigInteger tempfinalc = BigInteger.Multiply(tempc, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 BigInteger second = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")), BigInteger.Parse("200"));
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
@@ -153,8 +143,6 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotalc.ToString());
 
-                BigInteger secondtmpfinalc = BigInteger.Multiply(tempfinalc, BigInteger.Parse("200"));
-                BigInteger secondtmpfinalfinalc = BigInteger.Divide(secondtmpfinalc, BigInteger.Parse("100"));
 
                 BigInteger newpricec = BigInteger.Subtract(newtotalc, newtotalcOld);
 
@@ -175,9 +163,7 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")) == 50)
             {
 
-                BigInteger temp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse("1"));
 
-                BigInteger tempfinal = BigInteger.Multiply(temp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 BigInteger second = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")), BigInteger.Parse("300"));
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
@@ -188,8 +174,6 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotal.ToString());
 
-                BigInteger secondtmpfinal = BigInteger.Multiply(tempfinal, BigInteger.Parse("300"));
-                BigInteger secondtmpfinalfinal = BigInteger.Divide(secondtmpfinal, BigInteger.Parse("100"));
                 BigInteger newprice = BigInteger.Subtract(newtotal, newtotalOld);
 
                 BigInteger newpricess = BigInteger.Parse(territorytotal) + newprice;
@@ -209,9 +193,7 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")) == 75)
             {
 
-                BigInteger temp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse("1"));
 
-                BigInteger tempfinal = BigInteger.Multiply(temp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 BigInteger second = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")), BigInteger.Parse("400"));
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
@@ -222,8 +204,6 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotal.ToString());
 
-                BigInteger secondtmpfinal = BigInteger.Multiply(tempfinal, BigInteger.Parse("400"));
-                BigInteger secondtmpfinalfinal = BigInteger.Divide(secondtmpfinal, BigInteger.Parse("100"));
                 BigInteger newprice = BigInteger.Subtract(newtotal, newtotalOld);
 
                 BigInteger newpricess = BigInteger.Parse(territorytotal) + newprice;
@@ -243,9 +223,7 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")) == 95)
             {
 
-                BigInteger temp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel17")), BigInteger.Parse("1"));
 
-                BigInteger tempfinal = BigInteger.Multiply(temp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")));
 
                 BigInteger second = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")), BigInteger.Parse("500"));
                 BigInteger tempfinalsecond = BigInteger.Divide(second, BigInteger.Parse("100"));
@@ -256,8 +234,6 @@ public partial class GameManager : MonoBehaviour
 
                 PlayerPrefs.SetString("territoriesTotal17", newtotal.ToString());
 
-                BigInteger secondtmpfinal = BigInteger.Multiply(tempfinal, BigInteger.Parse("500"));
-                BigInteger secondtmpfinalfinal = BigInteger.Divide(secondtmpfinal, BigInteger.Parse("100"));
                 BigInteger newprice = BigInteger.Subtract(newtotal, newtotalOld);
 
                 BigInteger newpricess = BigInteger.Parse(territorytotal) + newprice;

@@ -59,8 +59,6 @@ public partial class GameManager : MonoBehaviour {
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")) == 10)
             {
-                BigInteger minusForValue1 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse("1"));
-                BigInteger udpateBenifitforTotal = BigInteger.Multiply(minusForValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("200"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
@@ -68,8 +66,6 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
-                BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("200"));
-                BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
                 BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
@@ -87,8 +83,6 @@ public partial class GameManager : MonoBehaviour {
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")) == 20)
             {
-                BigInteger minusForValue1 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse("1"));
-                BigInteger udpateBenifitforTotal = BigInteger.Multiply(minusForValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("200"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
@@ -96,8 +90,6 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
-                BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("200"));
-                BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
                 BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
@@ -116,8 +108,6 @@ public partial class GameManager : MonoBehaviour {
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")) == 50)
             {
-                BigInteger minusForValue1 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse("1"));
-                BigInteger udpateBenifitforTotal = BigInteger.Multiply(minusForValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("200"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
@@ -125,8 +115,6 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
-                BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("200"));
-                BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
                 BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
@@ -144,8 +132,6 @@ public partial class GameManager : MonoBehaviour {
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")) == 55)
             {
-                BigInteger minusForValue1 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse("1"));
-                BigInteger udpateBenifitforTotal = BigInteger.Multiply(minusForValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("300"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
@@ -153,8 +139,6 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
-                BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("300"));
-                BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
                 BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
@@ -172,8 +156,6 @@ public partial class GameManager : MonoBehaviour {
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")) == 70)
             {
-                BigInteger minusForValue1 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse("1"));
-                BigInteger udpateBenifitforTotal = BigInteger.Multiply(minusForValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("200"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
@@ -181,8 +163,6 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
-                BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("200"));
-                BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
                 BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());
@@ -200,8 +180,6 @@ public partial class GameManager : MonoBehaviour {
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")) == 100)
             {
-                BigInteger minusForValue1 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse("1"));
-                BigInteger udpateBenifitforTotal = BigInteger.Multiply(minusForValue1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 BigInteger multiplyForValue1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")), BigInteger.Parse("200"));
                 BigInteger reDivideValue1 = BigInteger.Divide(multiplyForValue1, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit9", reDivideValue1.ToString());
@@ -209,8 +187,6 @@ public partial class GameManager : MonoBehaviour {
                 BigInteger forTotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel9")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")));
                 PlayerPrefs.SetString("territoriesTotal9", forTotal.ToString());
 
-                BigInteger multiplyForTotal = BigInteger.Multiply(udpateBenifitforTotal, BigInteger.Parse("200"));
-                BigInteger reDivideValueTotal = BigInteger.Divide(multiplyForTotal, BigInteger.Parse("100"));
                 BigInteger minusForBenifit = BigInteger.Subtract(forTotal, forTotalOld);
                 BigInteger territoryForTotal = BigInteger.Parse(territorytotal) + minusForBenifit;
                 PlayerPrefs.SetString("territorytotal", territoryForTotal.ToString());

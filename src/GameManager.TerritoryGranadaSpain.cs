@@ -42,16 +42,12 @@ public partial class GameManager : MonoBehaviour
 			commonlabelterritoryvalues ();
 
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")) == 10) {
-				BigInteger bigintTempLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")), BigInteger.Parse ("1"));
-				BigInteger bigintmcbcalc = BigInteger.Multiply (bigintTempLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")));
 				BigInteger bigintRaise = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")), BigInteger.Parse ("400"));
 				BigInteger bigintPercent = BigInteger.Divide (bigintRaise, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit22", bigintPercent.ToString ());
 				BigInteger territoriestotalOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal22"));
 				BigInteger territoriestotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel22")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22")));
 				PlayerPrefs.SetString ("territoriesTotal22", territoriestotal.ToString ());
-				BigInteger bigintECBcalc = BigInteger.Multiply (bigintmcbcalc, BigInteger.Parse ("400"));
-				BigInteger bigintEcbPercent = BigInteger.Divide (bigintECBcalc, BigInteger.Parse ("100"));
 				BigInteger bigintTotalcalc = BigInteger.Subtract(territoriestotal, territoriestotalOld);
 				BigInteger total1 = BigInteger.Parse (territorytotal) + bigintTotalcalc;
 				PlayerPrefs.SetString ("territorytotal", total1.ToString ());
@@ -66,16 +62,12 @@ public partial class GameManager : MonoBehaviour
 				StartCoroutine (raisePopupClose (3.0f));
 			}
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")) == 25) {
-				BigInteger bigintTempLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")), BigInteger.Parse ("1"));
-				BigInteger bigintmcbcalc = BigInteger.Multiply (bigintTempLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")));
 				BigInteger bigintRaise = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")), BigInteger.Parse ("400"));
 				BigInteger bigintPercent = BigInteger.Divide (bigintRaise, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit22", bigintPercent.ToString ());
 				BigInteger territoriestotalOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal22"));
 				BigInteger territoriestotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel22")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22")));
 				PlayerPrefs.SetString ("territoriesTotal22", territoriestotal.ToString ());
-				BigInteger bigintECBcalc = BigInteger.Multiply (bigintmcbcalc, BigInteger.Parse ("400"));
-				BigInteger bigintEcbPercent = BigInteger.Divide (bigintECBcalc, BigInteger.Parse ("100"));
 				BigInteger bigintTotalcalc = BigInteger.Subtract(territoriestotal, territoriestotalOld);
 				BigInteger total1 = BigInteger.Parse (territorytotal) + bigintTotalcalc;
 				PlayerPrefs.SetString ("territorytotal", total1.ToString ());
@@ -90,16 +82,12 @@ public partial class GameManager : MonoBehaviour
 				StartCoroutine (raisePopupClose (3.0f));
 			}
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")) == 50) {
-				BigInteger bigintTempLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")), BigInteger.Parse ("1"));
-				BigInteger bigintmcbcalc = BigInteger.Multiply (bigintTempLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")));
 				BigInteger bigintRaise = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")), BigInteger.Parse ("400"));
 				BigInteger bigintPercent = BigInteger.Divide (bigintRaise, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit22", bigintPercent.ToString ());
 				BigInteger territoriestotalOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal22"));
 				BigInteger territoriestotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel22")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22")));
 				PlayerPrefs.SetString ("territoriesTotal22", territoriestotal.ToString ());
-				BigInteger bigintECBcalc = BigInteger.Multiply (bigintmcbcalc, BigInteger.Parse ("400"));
-				BigInteger bigintEcbPercent = BigInteger.Divide (bigintECBcalc, BigInteger.Parse ("100"));
 				BigInteger bigintTotalcalc = BigInteger.Subtract(territoriestotal, territoriestotalOld);
 				BigInteger total1 = BigInteger.Parse (territorytotal) + bigintTotalcalc;
 				PlayerPrefs.SetString ("territorytotal", total1.ToString ());
@@ -114,16 +102,12 @@ public partial class GameManager : MonoBehaviour
 				StartCoroutine (raisePopupClose (3.0f));
 			}
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")) == 60) {
-				BigInteger bigintTempLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")), BigInteger.Parse ("1"));
-				BigInteger bigintmcbcalc = BigInteger.Multiply (bigintTempLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")));
 				BigInteger bigintRaise = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")), BigInteger.Parse ("400"));
 				BigInteger bigintPercent = BigInteger.Divide (bigintRaise, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit22", bigintPercent.ToString ());
 				BigInteger territoriestotalOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal22"));
 				BigInteger territoriestotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel22")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22")));
 				PlayerPrefs.SetString ("territoriesTotal22", territoriestotal.ToString ());
-				BigInteger bigintECBcalc = BigInteger.Multiply (bigintmcbcalc, BigInteger.Parse ("400"));
-				BigInteger bigintEcbPercent = BigInteger.Divide (bigintECBcalc, BigInteger.Parse ("100"));
 				BigInteger bigintTotalcalc = BigInteger.Subtract(territoriestotal, territoriestotalOld);
 				BigInteger total1 = BigInteger.Parse (territorytotal) + bigintTotalcalc;
 				PlayerPrefs.SetString ("territorytotal", total1.ToString ());
@@ -138,16 +122,12 @@ public partial class GameManager : MonoBehaviour
 				StartCoroutine (raisePopupClose (3.0f));
 			}
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")) == 90) {
-				BigInteger bigintTempLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")), BigInteger.Parse ("1"));
-				BigInteger bigintmcbcalc = BigInteger.Multiply (bigintTempLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")));
 				BigInteger bigintRaise = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")), BigInteger.Parse ("400"));
 				BigInteger bigintPercent = BigInteger.Divide (bigintRaise, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit22", bigintPercent.ToString ());
 				BigInteger territoriestotalOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal22"));
 				BigInteger territoriestotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel22")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22")));
 				PlayerPrefs.SetString ("territoriesTotal22", territoriestotal.ToString ());
-				BigInteger bigintECBcalc = BigInteger.Multiply (bigintmcbcalc, BigInteger.Parse ("400"));
-				BigInteger bigintEcbPercent = BigInteger.Divide (bigintECBcalc, BigInteger.Parse ("100"));
 				BigInteger bigintTotalcalc = BigInteger.Subtract(territoriestotal, territoriestotalOld);
 				BigInteger total1 = BigInteger.Parse (territorytotal) + bigintTotalcalc;
 				PlayerPrefs.SetString ("territorytotal", total1.ToString ());
@@ -162,16 +142,12 @@ public partial class GameManager : MonoBehaviour
 				StartCoroutine (raisePopupClose (3.0f));
 			}
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")) == 100) {
-				BigInteger bigintTempLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel22")), BigInteger.Parse ("1"));
-				BigInteger bigintmcbcalc = BigInteger.Multiply (bigintTempLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")));
 				BigInteger bigintRaise = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit22")), BigInteger.Parse ("300"));
 				BigInteger bigintPercent = BigInteger.Divide (bigintRaise, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit22", bigintPercent.ToString ());
 				BigInteger territoriestotalOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal22"));
 				BigInteger territoriestotal = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel22")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22")));
 				PlayerPrefs.SetString ("territoriesTotal22", territoriestotal.ToString ());
-				BigInteger bigintECBcalc = BigInteger.Multiply (bigintmcbcalc, BigInteger.Parse ("300"));
-				BigInteger bigintEcbPercent = BigInteger.Divide (bigintECBcalc, BigInteger.Parse ("100"));
 				BigInteger bigintTotalcalc = BigInteger.Subtract(territoriestotal, territoriestotalOld);
 				BigInteger total1 = BigInteger.Parse (territorytotal) + bigintTotalcalc;
 				PlayerPrefs.SetString ("territorytotal", total1.ToString ());

@@ -57,8 +57,6 @@ public partial class GameManager : MonoBehaviour {
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")) == 3)
             {
-                BigInteger trmlevel2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse("1"));
-                BigInteger trmlevel3 = BigInteger.Multiply(trmlevel2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 BigInteger trmlevel4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")), BigInteger.Parse("150"));
                 BigInteger trmlevel5 = BigInteger.Divide(trmlevel4, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit3", trmlevel5.ToString());
@@ -67,8 +65,6 @@ public partial class GameManager : MonoBehaviour {
                 PlayerPrefs.SetString("territoriesTotal3", tempbenifit1.ToString());
 
 
-                BigInteger tempbenifit2 = BigInteger.Multiply(trmlevel3, BigInteger.Parse("150"));
-                BigInteger tempbenifit3 = BigInteger.Divide(tempbenifit2, BigInteger.Parse("100"));
                 BigInteger tempbenifit4 = BigInteger.Subtract(tempbenifit1, tempbenifit1Old);
                 BigInteger tempterry12 = BigInteger.Parse(territorytotal) + tempbenifit4;
                 PlayerPrefs.SetString("territorytotal", tempterry12.ToString());
@@ -89,16 +85,12 @@ public partial class GameManager : MonoBehaviour {
             }
             else if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")) == 20)
             {
-                BigInteger trmlevel2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse("1"));
-                BigInteger trmlevel3 = BigInteger.Multiply(trmlevel2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 BigInteger trmlevel4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")), BigInteger.Parse("150"));
                 BigInteger trmlevel5 = BigInteger.Divide(trmlevel4, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit3", trmlevel5.ToString());
                 BigInteger tempbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal3"));
                 BigInteger tempbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 PlayerPrefs.SetString("territoriesTotal3", tempbenifit1.ToString());
-                BigInteger tempbenifit2 = BigInteger.Multiply(trmlevel3, BigInteger.Parse("150"));
-                BigInteger tempbenifit3 = BigInteger.Divide(tempbenifit2, BigInteger.Parse("100"));
                 BigInteger tempbenifit4 = BigInteger.Subtract(tempbenifit1, tempbenifit1Old);
                 BigInteger tempterry13 = BigInteger.Parse(territorytotal) + tempbenifit4;
                 PlayerPrefs.SetString("territorytotal", tempterry13.ToString());
@@ -119,16 +111,12 @@ public partial class GameManager : MonoBehaviour {
             }
             else if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")) == 55)
             {
-                BigInteger trmlevel2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse("1"));
-                BigInteger trmlevel3 = BigInteger.Multiply(trmlevel2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 BigInteger trmlevel4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")), BigInteger.Parse("200"));
                 BigInteger trmlevel5 = BigInteger.Divide(trmlevel4, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit3", trmlevel5.ToString());
                 BigInteger tempterry1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal3"));
                 BigInteger tempterry1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 PlayerPrefs.SetString("territoriesTotal3", tempterry1.ToString());
-                BigInteger tempterry2 = BigInteger.Multiply(trmlevel3, BigInteger.Parse("200"));
-                BigInteger tempterry3 = BigInteger.Divide(tempterry2, BigInteger.Parse("100"));
                 BigInteger tempterry4 = BigInteger.Subtract(tempterry1, tempterry1Old);
                 BigInteger tempterry14 = BigInteger.Parse(territorytotal) + tempterry4;
                 PlayerPrefs.SetString("territorytotal", tempterry14.ToString());
@@ -149,16 +137,12 @@ public partial class GameManager : MonoBehaviour {
             }
             else if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")) == 75)
             {
-                BigInteger trmlevel2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse("1"));
-                BigInteger trmlevel3 = BigInteger.Multiply(trmlevel2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 BigInteger trmlevel4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")), BigInteger.Parse("150"));
                 BigInteger trmlevel5 = BigInteger.Divide(trmlevel4, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit3", trmlevel5.ToString());
                 BigInteger tempbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal3"));
                 BigInteger tempbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 PlayerPrefs.SetString("territoriesTotal3", tempbenifit1.ToString());
-                BigInteger tempbenifit2 = BigInteger.Multiply(trmlevel3, BigInteger.Parse("150"));
-                BigInteger tempbenifit3 = BigInteger.Divide(tempbenifit2, BigInteger.Parse("100"));
                 BigInteger tempbenifit4 = BigInteger.Subtract(tempbenifit1, tempbenifit1Old);
                 BigInteger tempterry15 = BigInteger.Parse(territorytotal) + tempbenifit4;
                 PlayerPrefs.SetString("territorytotal", tempterry15.ToString());
@@ -180,16 +164,12 @@ public partial class GameManager : MonoBehaviour {
             }
             else if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")) == 90)
             {
-                BigInteger trmlevel2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse("1"));
-                BigInteger trmlevel3 = BigInteger.Multiply(trmlevel2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 BigInteger trmlevel4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")), BigInteger.Parse("300"));
                 BigInteger trmlevel5 = BigInteger.Divide(trmlevel4, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit3", trmlevel5.ToString());
                 BigInteger tempbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal3"));
                 BigInteger tempbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 PlayerPrefs.SetString("territoriesTotal3", tempbenifit1.ToString());
-                BigInteger tempbenifit2 = BigInteger.Multiply(trmlevel3, BigInteger.Parse("300"));
-                BigInteger tempbenifit3 = BigInteger.Divide(tempbenifit2, BigInteger.Parse("100"));
                 BigInteger tempbenifit4 = BigInteger.Subtract(tempbenifit1, tempbenifit1Old);
                 BigInteger tempterry16 = BigInteger.Parse(territorytotal) + tempbenifit4;
                 PlayerPrefs.SetString("territorytotal", tempterry16.ToString());
@@ -210,16 +190,12 @@ public partial class GameManager : MonoBehaviour {
             }
             else if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")) == 100)
             {
-                BigInteger trmlevel2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse("1"));
-                BigInteger trmlevel3 = BigInteger.Multiply(trmlevel2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 BigInteger trmlevel4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")), BigInteger.Parse("400"));
                 BigInteger trmlevel5 = BigInteger.Divide(trmlevel4, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit3", trmlevel5.ToString());
                 BigInteger tempbenifit1Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal3"));
                 BigInteger tempbenifit1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel3")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")));
                 PlayerPrefs.SetString("territoriesTotal3", tempbenifit1.ToString());
-                BigInteger tempbenifit2 = BigInteger.Multiply(trmlevel3, BigInteger.Parse("400"));
-                BigInteger tempbenifit3 = BigInteger.Divide(tempbenifit2, BigInteger.Parse("100"));
                 BigInteger tempbenifit4 = BigInteger.Subtract(tempbenifit1, tempbenifit1Old);
                 BigInteger tempterry18 = BigInteger.Parse(territorytotal) + tempbenifit4;
                 PlayerPrefs.SetString("territorytotal", tempterry18.ToString());

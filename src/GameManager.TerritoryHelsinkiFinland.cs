@@ -56,8 +56,6 @@ public partial class GameManager : MonoBehaviour
             //Third Earn
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")) == 8)
             {
-                BigInteger lvltresmul = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse("1"));
-                BigInteger lvltresmulfind = BigInteger.Multiply(lvltresmul, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 //Additional Amount
                 BigInteger adnlamprcnt = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")), BigInteger.Parse("300"));
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
@@ -67,8 +65,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
-                BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("300"));
-                BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
                 BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
@@ -87,8 +83,6 @@ public partial class GameManager : MonoBehaviour
             //Fifth Earn
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")) == 15)
             {
-                BigInteger lvltresmul = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse("1"));
-                BigInteger lvltresmulfind = BigInteger.Multiply(lvltresmul, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 //Additional Amount
                 BigInteger adnlamprcnt = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")), BigInteger.Parse("250"));
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
@@ -98,8 +92,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
-                BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("250"));
-                BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
                 BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
@@ -119,8 +111,6 @@ public partial class GameManager : MonoBehaviour
             //Seventh Earn
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")) == 25)
             {
-                BigInteger lvltresmul = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse("1"));
-                BigInteger lvltresmulfind = BigInteger.Multiply(lvltresmul, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 //Additional Amount
                 BigInteger adnlamprcnt = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")), BigInteger.Parse("550"));
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
@@ -130,8 +120,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
-                BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("550"));
-                BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
                 BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
@@ -151,8 +139,6 @@ public partial class GameManager : MonoBehaviour
             //Eighth Earn
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")) == 50)
             {
-                BigInteger lvltresmul = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse("1"));
-                BigInteger lvltresmulfind = BigInteger.Multiply(lvltresmul, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 //Additional Amount
                 BigInteger adnlamprcnt = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")), BigInteger.Parse("150"));
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
@@ -162,8 +148,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
-                BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("150"));
-                BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
                 BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
@@ -183,8 +167,6 @@ public partial class GameManager : MonoBehaviour
             //Ninth Earn
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")) == 85)
             {
-                BigInteger lvltresmul = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse("1"));
-                BigInteger lvltresmulfind = BigInteger.Multiply(lvltresmul, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 //Additional Amount
                 BigInteger adnlamprcnt = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")), BigInteger.Parse("200"));
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
@@ -194,8 +176,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
-                BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("200"));
-                BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
                 BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;
@@ -215,8 +195,6 @@ public partial class GameManager : MonoBehaviour
             //Tweentieth Earn
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")) == 100)
             {
-                BigInteger lvltresmul = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse("1"));
-                BigInteger lvltresmulfind = BigInteger.Multiply(lvltresmul, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 //Additional Amount
                 BigInteger adnlamprcnt = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")), BigInteger.Parse("600"));
                 BigInteger divadnlamprcnt = BigInteger.Divide(adnlamprcnt, BigInteger.Parse("100"));
@@ -226,8 +204,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger totbfit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel16")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")));
                 PlayerPrefs.SetString("territoriesTotal16", totbfit.ToString());
                 ////To Sum with tatal benifit Last time
-                BigInteger adnlamprcnts = BigInteger.Multiply(lvltresmulfind, BigInteger.Parse("600"));
-                BigInteger divadnlamprcnts = BigInteger.Divide(adnlamprcnts, BigInteger.Parse("100"));
                 BigInteger totlastamtm = BigInteger.Subtract(totbfit, totbfitOld);
                 //Totbfit territories
                 BigInteger ttlbfits = BigInteger.Parse(territorytotal) + totlastamtm;

@@ -46,8 +46,6 @@ public partial class GameManager : MonoBehaviour {
 			commonlabelterritoryvalues ();
 
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")) == 15) {
-				BigInteger trmpLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")), BigInteger.Parse ("1"));
-				BigInteger trmpbenifitvalue = BigInteger.Multiply (trmpLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
 
 				BigInteger UpdatedBenifit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")), BigInteger.Parse ("500")); 
 				BigInteger Result = BigInteger.Divide (UpdatedBenifit, BigInteger.Parse ("100"));
@@ -58,8 +56,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
 
-				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("500"));
-				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
 				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
 				PlayerPrefs.SetString ("territorytotal", resulttot.ToString ());
@@ -80,8 +76,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 		
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")) == 30) {
-				BigInteger trmpLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")), BigInteger.Parse ("1"));
-				BigInteger trmpbenifitvalue = BigInteger.Multiply (trmpLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
 
 				BigInteger UpdatedBenifit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")), BigInteger.Parse ("300")); 
 				BigInteger Result = BigInteger.Divide (UpdatedBenifit, BigInteger.Parse ("100"));
@@ -91,8 +85,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
 				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
-				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("300"));
-				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
 				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
@@ -112,8 +104,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")) == 45) {
-				BigInteger trmpLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")), BigInteger.Parse ("1"));
-				BigInteger trmpbenifitvalue = BigInteger.Multiply (trmpLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
 
 				BigInteger UpdatedBenifit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")), BigInteger.Parse ("310")); 
 				BigInteger Result = BigInteger.Divide (UpdatedBenifit, BigInteger.Parse ("100"));
@@ -123,8 +113,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
 				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
-				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("310"));
-				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
 				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
@@ -144,8 +132,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")) == 75) {
-				BigInteger trmpLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")), BigInteger.Parse ("1"));
-				BigInteger trmpbenifitvalue = BigInteger.Multiply (trmpLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
 
 				BigInteger UpdatedBenifit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")), BigInteger.Parse ("180")); 
 				BigInteger Result = BigInteger.Divide (UpdatedBenifit, BigInteger.Parse ("100"));
@@ -155,8 +141,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
 				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
-				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("180"));
-				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
 				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
@@ -176,8 +160,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")) == 90) {
-				BigInteger trmpLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")), BigInteger.Parse ("1"));
-				BigInteger trmpbenifitvalue = BigInteger.Multiply (trmpLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
 
 				BigInteger UpdatedBenifit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")), BigInteger.Parse ("280")); 
 				BigInteger Result = BigInteger.Divide (UpdatedBenifit, BigInteger.Parse ("100"));
@@ -187,8 +169,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
 				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
-				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("280"));
-				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
 				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;
@@ -208,8 +188,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 
 			if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")) == 100) {
-				BigInteger trmpLevel = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel21")), BigInteger.Parse ("1"));
-				BigInteger trmpbenifitvalue = BigInteger.Multiply (trmpLevel, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")));
 
 				BigInteger UpdatedBenifit = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit21")), BigInteger.Parse ("209")); 
 				BigInteger Result = BigInteger.Divide (UpdatedBenifit, BigInteger.Parse ("100"));
@@ -219,8 +197,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger upgtotalterritorybenifitOld = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal21"));
 				BigInteger upgtotalterritorybenifit = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")));
 				PlayerPrefs.SetString ("territoriesTotal21", upgtotalterritorybenifit.ToString ());
-				BigInteger totallevelsbenifit = BigInteger.Multiply (trmpbenifitvalue, BigInteger.Parse ("209"));
-				BigInteger result2 = BigInteger.Divide (totallevelsbenifit, BigInteger.Parse ("100"));
 				BigInteger result3 = BigInteger.Subtract(upgtotalterritorybenifit, upgtotalterritorybenifitOld);
 
 				BigInteger resulttot = BigInteger.Parse (territorytotal) + result3;

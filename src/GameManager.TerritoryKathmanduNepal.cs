@@ -67,8 +67,6 @@ public partial class GameManager : MonoBehaviour {
 			{
 				
 
-				BigInteger trmp0 =System.Numerics.BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger trmp1 = BigInteger.Multiply(trmp0,  BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
                 BigInteger trmp2 = BigInteger.Multiply( BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")), BigInteger.Parse("300"));
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
@@ -77,8 +75,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
-				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("300"));
-				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
 				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 				BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
@@ -96,8 +92,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 			if(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20"))==25)
 			{
-				BigInteger trmp0 =System.Numerics.BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger trmp1 = BigInteger.Multiply(trmp0,  BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
                 BigInteger trmp2 = BigInteger.Multiply( BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")), BigInteger.Parse("270"));
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
@@ -106,8 +100,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
-				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("270"));
-				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
 				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 					BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
@@ -125,8 +117,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 			if(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20"))==40)
 			{
-				BigInteger trmp0 =System.Numerics.BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger trmp1 = BigInteger.Multiply(trmp0,  BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
                 BigInteger trmp2 = BigInteger.Multiply( BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")), BigInteger.Parse("700"));
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
@@ -135,8 +125,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
-				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("700"));
-				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
 				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 				BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
@@ -154,8 +142,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 			if(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20"))==55)
 			{
-				BigInteger trmp0 =System.Numerics.BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger trmp1 = BigInteger.Multiply(trmp0,  BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
                 BigInteger trmp2 = BigInteger.Multiply( BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")), BigInteger.Parse("200"));
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
@@ -164,8 +150,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
-				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("200"));
-				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
 				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 				BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
@@ -183,8 +167,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 			if(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20"))==66)
 			{
-				BigInteger trmp0 =System.Numerics.BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger trmp1 = BigInteger.Multiply(trmp0,  BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
                 BigInteger trmp2 = BigInteger.Multiply( BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")), BigInteger.Parse("300"));
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
@@ -193,8 +175,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
-				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("300"));
-				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
 				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 				BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());
@@ -212,8 +192,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 			if(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20"))==99)
 			{
-				BigInteger trmp0 =System.Numerics.BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger trmp1 = BigInteger.Multiply(trmp0,  BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
                 BigInteger trmp2 = BigInteger.Multiply( BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")), BigInteger.Parse("400"));
                 BigInteger trmp3= System.Numerics.BigInteger.Divide( trmp2, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit20",trmp3.ToString());
@@ -222,8 +200,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger trmp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel20")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")));
 				PlayerPrefs.SetString("territoriesTotal20",trmp7.ToString());
 
-				BigInteger trmp8 = BigInteger.Multiply(trmp1, System.Numerics.BigInteger.Parse("400"));
-				BigInteger trmp9= System.Numerics.BigInteger.Divide(trmp8, System.Numerics.BigInteger.Parse("100"));
 				BigInteger trmp10 = BigInteger.Subtract(trmp7, trmp7Old);
 				BigInteger trmp11 = BigInteger.Parse(territorytotal) + trmp10;
 				PlayerPrefs.SetString("territorytotal",trmp11.ToString());

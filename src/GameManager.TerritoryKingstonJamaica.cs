@@ -57,8 +57,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")) == 5)
             {
-                BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")),BigInteger.Parse("1"));
-                BigInteger territoriesLeveldec = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                
 				BigInteger territoriesrec = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")), BigInteger.Parse("130"));//130
                 BigInteger territories = BigInteger.Divide(territoriesrec, BigInteger.Parse("100"));
@@ -68,8 +66,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriesLevel = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                 PlayerPrefs.SetString("territoriesTotal8", territoriesLevel.ToString());
 
-                BigInteger territoriestotalcol = BigInteger.Multiply(territoriesLeveldec, BigInteger.Parse("130"));
-                BigInteger territoriestotaldiv = BigInteger.Divide(territoriestotalcol, BigInteger.Parse("100"));
                 BigInteger territoriestotalsub = BigInteger.Subtract(territoriesLevel, territoriesLevelOld);
                 BigInteger territoriestotaladd = BigInteger.Parse(territorytotal) + territoriestotalsub;
                 PlayerPrefs.SetString("territorytotal" , territoriestotaladd.ToString());
@@ -92,8 +88,6 @@ public partial class GameManager : MonoBehaviour
             
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")) == 15)
             {
-                BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")),BigInteger.Parse("1"));
-                BigInteger territoriesLeveldec = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
 
                               
 				BigInteger territoriesrec = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")), BigInteger.Parse("170"));
@@ -104,8 +98,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriesLevel = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                 PlayerPrefs.SetString("territoriesTotal8", territoriesLevel.ToString());
 
-				BigInteger territoriestotalcol = BigInteger.Multiply(territoriesLeveldec, BigInteger.Parse("170"));
-                BigInteger territoriestotaldiv = BigInteger.Divide(territoriestotalcol, BigInteger.Parse("100"));
 				BigInteger territoriestotalsub = BigInteger.Subtract(territoriesLevel, territoriesLevelOld);
                 BigInteger territoriestotaladd = BigInteger.Parse(territorytotal) + territoriestotalsub;
                 PlayerPrefs.SetString("territorytotal" , territoriestotaladd.ToString());
@@ -126,8 +118,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")) == 30)
             {
-                BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")),BigInteger.Parse("1"));
-                BigInteger territoriesLeveldec = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
   
   			 
 				BigInteger territoriesrec = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")), BigInteger.Parse("200"));
@@ -138,8 +128,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriesLevel = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                 PlayerPrefs.SetString("territoriesTotal8", territoriesLevel.ToString());
 
-				BigInteger territoriestotalcol = BigInteger.Multiply(territoriesLeveldec, BigInteger.Parse("200"));
-                BigInteger territoriestotaldiv = BigInteger.Divide(territoriestotalcol, BigInteger.Parse("100"));
                 BigInteger territoriestotalsub = BigInteger.Subtract(territoriesLevel, territoriesLevelOld);
                 BigInteger territoriestotaladd = BigInteger.Parse(territorytotal) + territoriestotalsub;
                 PlayerPrefs.SetString("territorytotal" , territoriestotaladd.ToString());
@@ -162,8 +150,6 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")) == 50)
             {
 
-                BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")),BigInteger.Parse("1"));
-                BigInteger territoriesLeveldec = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
    
 				BigInteger territoriesrec = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")), BigInteger.Parse("140"));
                 BigInteger territories = BigInteger.Divide(territoriesrec, BigInteger.Parse("100"));
@@ -173,8 +159,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriesLevel = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                 PlayerPrefs.SetString("territoriesTotal8", territoriesLevel.ToString());
 
-				BigInteger territoriestotalcol = BigInteger.Multiply(territoriesLeveldec, BigInteger.Parse("140"));
-                BigInteger territoriestotaldiv = BigInteger.Divide(territoriestotalcol, BigInteger.Parse("100"));
                 BigInteger territoriestotalsub = BigInteger.Subtract(territoriesLevel, territoriesLevelOld);
                 BigInteger territoriestotaladd = BigInteger.Parse(territorytotal) + territoriestotalsub;
                 PlayerPrefs.SetString("territorytotal" , territoriestotaladd.ToString());
@@ -194,8 +178,6 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")) == 100)
             {
 
-                BigInteger level = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")),BigInteger.Parse("1"));
-                BigInteger territoriesLeveldec = BigInteger.Multiply(level, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
   
 				BigInteger territoriesrec = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")), BigInteger.Parse("200"));
                 BigInteger territories = BigInteger.Divide(territoriesrec, BigInteger.Parse("100"));
@@ -205,8 +187,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriesLevel = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel8")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")));
                 PlayerPrefs.SetString("territoriesTotal8", territoriesLevel.ToString());
 
-				BigInteger territoriestotalcol = BigInteger.Multiply(territoriesLeveldec, BigInteger.Parse("200"));
-                BigInteger territoriestotaldiv = BigInteger.Divide(territoriestotalcol, BigInteger.Parse("100"));
                 BigInteger territoriestotalsub = BigInteger.Subtract(territoriesLevel, territoriesLevelOld);
                 BigInteger territoriestotaladd = BigInteger.Parse(territorytotal) + territoriestotalsub;
                 PlayerPrefs.SetString("territorytotal" , territoriestotaladd.ToString());

@@ -33,16 +33,12 @@ public partial class GameManager : MonoBehaviour
 			commonlabelterritoryvalues ();
 
 			if(BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")) == 6){
-				BigInteger temp1 = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")), BigInteger.Parse ("1"));
-				BigInteger temp2 = BigInteger.Multiply (temp1, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")));
 				BigInteger temp3 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")), BigInteger.Parse ("150"));
 				BigInteger temp4 = BigInteger.Divide (temp3, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit2", temp4.ToString ());
 				BigInteger tempterritoriesTotal4Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal2"));
 				BigInteger tempterritoriesTotal4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel2")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit2")));
 				PlayerPrefs.SetString ("territoriesTotal2", tempterritoriesTotal4.ToString ());
-				BigInteger temp5 = BigInteger.Multiply (temp2, BigInteger.Parse ("150"));
-				BigInteger temp6 = BigInteger.Divide (temp5, BigInteger.Parse ("100"));
 				BigInteger temp7 = BigInteger.Subtract(tempterritoriesTotal4, tempterritoriesTotal4Old);
 				BigInteger temptotal2 = BigInteger.Parse (territorytotal) + temp7;
 				PlayerPrefs.SetString ("territorytotal", temptotal2.ToString ());
@@ -59,16 +55,12 @@ public partial class GameManager : MonoBehaviour
 
 
 			if(BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")) == 15){
-				BigInteger temp1 = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")), BigInteger.Parse ("1"));
-				BigInteger temp2 = BigInteger.Multiply (temp1, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")));
 				BigInteger temp3 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")), BigInteger.Parse ("150"));
 				BigInteger temp4 = BigInteger.Divide (temp3, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit2", temp4.ToString ());
 				BigInteger tempterritoriesTotal4Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal2"));
 				BigInteger tempterritoriesTotal4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel2")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit2")));
 				PlayerPrefs.SetString ("territoriesTotal2", tempterritoriesTotal4.ToString ());
-				BigInteger temp5 = BigInteger.Multiply (temp2, BigInteger.Parse ("150"));
-				BigInteger temp6 = BigInteger.Divide (temp5, BigInteger.Parse ("100"));
 				BigInteger temp7 = BigInteger.Subtract(tempterritoriesTotal4, tempterritoriesTotal4Old);
 				BigInteger temptotal2 = BigInteger.Parse (territorytotal) + temp7;
 				PlayerPrefs.SetString ("territorytotal", temptotal2.ToString ());
@@ -85,16 +77,12 @@ public partial class GameManager : MonoBehaviour
 
 
 			if(BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")) == 30){
-				BigInteger temp1 = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")), BigInteger.Parse ("1"));
-				BigInteger temp2 = BigInteger.Multiply (temp1, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")));
 				BigInteger temp3 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")), BigInteger.Parse ("200"));
 				BigInteger temp4 = BigInteger.Divide (temp3, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit2", temp4.ToString ());
 				BigInteger tempterritoriesTotal4Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal2"));
 				BigInteger tempterritoriesTotal4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel2")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit2")));
 				PlayerPrefs.SetString ("territoriesTotal2", tempterritoriesTotal4.ToString ());
-				BigInteger temp5 = BigInteger.Multiply (temp2, BigInteger.Parse ("200"));
-				BigInteger temp6 = BigInteger.Divide (temp5, BigInteger.Parse ("100"));
 				BigInteger temp7 = BigInteger.Subtract(tempterritoriesTotal4, tempterritoriesTotal4Old);
 				BigInteger temptotal2 = BigInteger.Parse (territorytotal) + temp7;
 				PlayerPrefs.SetString ("territorytotal", temptotal2.ToString ());
@@ -111,16 +99,12 @@ public partial class GameManager : MonoBehaviour
 
 
 			if(BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")) == 50){
-				BigInteger temp1 = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")), BigInteger.Parse ("1"));
-				BigInteger temp2 = BigInteger.Multiply (temp1, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")));
 				BigInteger temp3 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")), BigInteger.Parse ("150"));
 				BigInteger temp4 = BigInteger.Divide (temp3, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit2", temp4.ToString ());
 				BigInteger tempterritoriesTotal4Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal2"));
 				BigInteger tempterritoriesTotal4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel2")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit2")));
 				PlayerPrefs.SetString ("territoriesTotal2", tempterritoriesTotal4.ToString ());
-				BigInteger temp5 = BigInteger.Multiply (temp2, BigInteger.Parse ("150"));
-				BigInteger temp6 = BigInteger.Divide (temp5, BigInteger.Parse ("100"));
 				BigInteger temp7 = BigInteger.Subtract(tempterritoriesTotal4, tempterritoriesTotal4Old);
 				BigInteger temptotal2 = BigInteger.Parse (territorytotal) + temp7;
 				PlayerPrefs.SetString ("territorytotal", temptotal2.ToString ());
@@ -137,16 +121,12 @@ public partial class GameManager : MonoBehaviour
 
 
 			if(BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")) == 70){
-				BigInteger temp1 = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")), BigInteger.Parse ("1"));
-				BigInteger temp2 = BigInteger.Multiply (temp1, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")));
 				BigInteger temp3 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")), BigInteger.Parse ("300"));
 				BigInteger temp4 = BigInteger.Divide (temp3, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit2", temp4.ToString ());
 				BigInteger tempterritoriesTotal4Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal2"));
 				BigInteger tempterritoriesTotal4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel2")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit2")));
 				PlayerPrefs.SetString ("territoriesTotal2", tempterritoriesTotal4.ToString ());
-				BigInteger temp5 = BigInteger.Multiply (temp2, BigInteger.Parse ("300"));
-				BigInteger temp6 = BigInteger.Divide (temp5, BigInteger.Parse ("100"));
 				BigInteger temp7 = BigInteger.Subtract(tempterritoriesTotal4, tempterritoriesTotal4Old);
 				BigInteger temptotal2 = BigInteger.Parse (territorytotal) + temp7;
 				PlayerPrefs.SetString ("territorytotal", temptotal2.ToString ());
@@ -163,16 +143,12 @@ public partial class GameManager : MonoBehaviour
 
 
 			if(BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")) == 100){
-				BigInteger temp1 = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel2")), BigInteger.Parse ("1"));
-				BigInteger temp2 = BigInteger.Multiply (temp1, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")));
 				BigInteger temp3 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit2")), BigInteger.Parse ("400"));
 				BigInteger temp4 = BigInteger.Divide (temp3, BigInteger.Parse ("100"));
 				PlayerPrefs.SetString ("territoriesBenifit2", temp4.ToString ());
 				BigInteger tempterritoriesTotal4Old = BigInteger.Parse (PlayerPrefs.GetString ("territoriesTotal2"));
 				BigInteger tempterritoriesTotal4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel2")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit2")));
 				PlayerPrefs.SetString ("territoriesTotal2", tempterritoriesTotal4.ToString ());
-				BigInteger temp5 = BigInteger.Multiply (temp2, BigInteger.Parse ("400"));
-				BigInteger temp6 = BigInteger.Divide (temp5, BigInteger.Parse ("100"));
 				BigInteger temp7 = BigInteger.Subtract(tempterritoriesTotal4, tempterritoriesTotal4Old);
 				BigInteger temptotal2 = BigInteger.Parse (territorytotal) + temp7;
 				PlayerPrefs.SetString ("territorytotal", temptotal2.ToString ());

@@ -68,9 +68,7 @@ public partial class GameManager : MonoBehaviour
 
 			if(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28"))==10)
 			{
-				BigInteger temp2=BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")),BigInteger.Parse("1"));
 				
-				BigInteger temp3 = BigInteger.Multiply (temp2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")));
 				
 				BigInteger temp4 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")), BigInteger.Parse ("200"));
 				BigInteger temp5 = BigInteger.Divide (temp4, BigInteger.Parse("100"));
@@ -80,8 +78,6 @@ public partial class GameManager : MonoBehaviour
 				BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")));
 				PlayerPrefs.SetString ("territoriesTotal28",temp6.ToString());
 				
-				BigInteger temp7 = BigInteger.Multiply (temp3, BigInteger.Parse ("200"));
-				BigInteger temp8 = BigInteger.Divide (temp7, BigInteger.Parse("100"));
 				
 				BigInteger temp9 = BigInteger.Subtract(temp6, temp6Old);
 				BigInteger temp10 = BigInteger.Parse (territorytotal) + temp9;
@@ -104,9 +100,7 @@ public partial class GameManager : MonoBehaviour
 			
 			if(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28"))==20)
 			{
-				BigInteger temp2=BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")),BigInteger.Parse("1"));
 				
-				BigInteger temp3 = BigInteger.Multiply (temp2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")));
 				
 				BigInteger temp4 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")), BigInteger.Parse ("200"));
 				BigInteger temp5 = BigInteger.Divide (temp4, BigInteger.Parse("100"));
@@ -116,8 +110,6 @@ public partial class GameManager : MonoBehaviour
 				BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")));
 				PlayerPrefs.SetString ("territoriesTotal28",temp6.ToString());
 				
-				BigInteger temp7 = BigInteger.Multiply (temp3, BigInteger.Parse ("200"));
-				BigInteger temp8 = BigInteger.Divide (temp7, BigInteger.Parse("100"));
 				
 				BigInteger temp9 = BigInteger.Subtract(temp6, temp6Old);
 				BigInteger temp10 = BigInteger.Parse (territorytotal) + temp9;
@@ -140,9 +132,7 @@ public partial class GameManager : MonoBehaviour
 			
 			if(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28"))==50)
 			{
-				BigInteger temp2=BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")),BigInteger.Parse("1"));
 				
-				BigInteger temp3 = BigInteger.Multiply (temp2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")));
 				
 				BigInteger temp4 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")), BigInteger.Parse ("120"));
 				BigInteger temp5 = BigInteger.Divide (temp4, BigInteger.Parse("100"));
@@ -152,8 +142,6 @@ public partial class GameManager : MonoBehaviour
 				BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")));
 				PlayerPrefs.SetString ("territoriesTotal28",temp6.ToString());
 				
-				BigInteger temp7 = BigInteger.Multiply (temp3, BigInteger.Parse ("120"));
-				BigInteger temp8 = BigInteger.Divide (temp7, BigInteger.Parse("100"));
 				
 				BigInteger temp9 = BigInteger.Subtract(temp6, temp6Old);
 				BigInteger temp10 = BigInteger.Parse (territorytotal) + temp9;
@@ -176,9 +164,7 @@ public partial class GameManager : MonoBehaviour
 			
 			if(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28"))==70)
 			{
-				BigInteger temp2=BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")),BigInteger.Parse("1"));
 				
-				BigInteger temp3 = BigInteger.Multiply (temp2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")));
 				
 				BigInteger temp4 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")), BigInteger.Parse ("200"));
 				BigInteger temp5 = BigInteger.Divide (temp4, BigInteger.Parse("100"));
@@ -188,8 +174,6 @@ public partial class GameManager : MonoBehaviour
 				BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")));
 				PlayerPrefs.SetString ("territoriesTotal28",temp6.ToString());
 				
-				BigInteger temp7 = BigInteger.Multiply (temp3, BigInteger.Parse ("200"));
-				BigInteger temp8 = BigInteger.Divide (temp7, BigInteger.Parse("100"));
 				
 				BigInteger temp9 = BigInteger.Subtract(temp6, temp6Old);
 				BigInteger temp10 = BigInteger.Parse (territorytotal) + temp9;
@@ -213,9 +197,7 @@ public partial class GameManager : MonoBehaviour
 			if(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28"))==100)
 			{
 				
-				BigInteger temp2=BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")),BigInteger.Parse("1"));
 				
-				BigInteger temp3 = BigInteger.Multiply (temp2, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")));
 				
 				BigInteger temp4 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit28")), BigInteger.Parse ("110"));
 				BigInteger temp5 = BigInteger.Divide (temp4, BigInteger.Parse("100"));
@@ -225,8 +207,6 @@ public partial class GameManager : MonoBehaviour
 				BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")));
 				PlayerPrefs.SetString ("territoriesTotal28",temp6.ToString());
 				
-				BigInteger temp7 = BigInteger.Multiply (temp3, BigInteger.Parse ("110"));
-				BigInteger temp8 = BigInteger.Divide (temp7, BigInteger.Parse("100"));
 				
 				BigInteger temp9 = BigInteger.Subtract(temp6, temp6Old);
 				BigInteger temp10 = BigInteger.Parse (territorytotal) + temp9;

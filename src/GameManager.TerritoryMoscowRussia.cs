@@ -69,8 +69,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")) == 5)
             {
-                BigInteger territoriesleveltemp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse("1"));
-                BigInteger territoriesbuddytemp = BigInteger.Multiply(territoriesleveltemp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
 
                 BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")), BigInteger.Parse("200"));
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
@@ -80,8 +78,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
-                BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("200"));
-                BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
                 BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
@@ -100,8 +96,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")) == 20)
             {
-                BigInteger territoriesleveltemp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse("1"));
-                BigInteger territoriesbuddytemp = BigInteger.Multiply(territoriesleveltemp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
 
                 BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")), BigInteger.Parse("200"));
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
@@ -111,8 +105,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
-                BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("200"));
-                BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
                 BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
@@ -133,8 +125,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")) == 30)
             {
-                BigInteger territoriesleveltemp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse("1"));
-                BigInteger territoriesbuddytemp = BigInteger.Multiply(territoriesleveltemp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
 
                 BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")), BigInteger.Parse("300"));
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
@@ -144,8 +134,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
-                BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("300"));
-                BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
                 BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
@@ -166,8 +154,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")) == 50)
             {
-                BigInteger territoriesleveltemp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse("1"));
-                BigInteger territoriesbuddytemp = BigInteger.Multiply(territoriesleveltemp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
 
                 BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")), BigInteger.Parse("300"));
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
@@ -177,8 +163,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
-                BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("300"));
-                BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
                 BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
@@ -198,8 +182,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")) == 75)
             {
-                BigInteger territoriesleveltemp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse("1"));
-                BigInteger territoriesbuddytemp = BigInteger.Multiply(territoriesleveltemp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
 
                 BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")), BigInteger.Parse("400"));
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
@@ -209,8 +191,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
-                BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("400"));
-                BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
                 BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
@@ -230,8 +210,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")) == 80)
             {
-                BigInteger territoriesleveltemp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse("1"));
-                BigInteger territoriesbuddytemp = BigInteger.Multiply(territoriesleveltemp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
 
                 BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")), BigInteger.Parse("400"));
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
@@ -241,8 +219,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
-                BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("400"));
-                BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
                 BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
@@ -262,8 +238,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")) == 100)
             {
-                BigInteger territoriesleveltemp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse("1"));
-                BigInteger territoriesbuddytemp = BigInteger.Multiply(territoriesleveltemp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
 
                 BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")), BigInteger.Parse("400"));
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
@@ -273,8 +247,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
-                BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("400"));
-                BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
                 BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
@@ -294,8 +266,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")) == 130)
             {
-                BigInteger territoriesleveltemp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse("1"));
-                BigInteger territoriesbuddytemp = BigInteger.Multiply(territoriesleveltemp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
 
                 BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")), BigInteger.Parse("500"));
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
@@ -305,8 +275,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
-                BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("500"));
-                BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
                 BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
@@ -327,8 +295,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")) == 150)
             {
-                BigInteger territoriesleveltemp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse("1"));
-                BigInteger territoriesbuddytemp = BigInteger.Multiply(territoriesleveltemp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
 
                 BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")), BigInteger.Parse("300"));
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
@@ -338,8 +304,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
-                BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("300"));
-                BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
                 BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;
@@ -359,8 +323,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")) == 200)
             {
-                BigInteger territoriesleveltemp = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse("1"));
-                BigInteger territoriesbuddytemp = BigInteger.Multiply(territoriesleveltemp, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
 
                 BigInteger temp6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")), BigInteger.Parse("300"));
                 BigInteger temp7 = BigInteger.Divide(temp6, BigInteger.Parse("100"));
@@ -370,8 +332,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotaladdition1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel0")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")));
                 PlayerPrefs.SetString("territoriesTotal0", territoriestotaladdition1.ToString());
 
-                BigInteger territoriesbuddytemp2 = BigInteger.Multiply(territoriesbuddytemp, BigInteger.Parse("300"));
-                BigInteger territoriesbuddytemp3 = BigInteger.Divide(territoriesbuddytemp2, BigInteger.Parse("100"));
                 BigInteger territoriesbuddytemp4 = BigInteger.Subtract(territoriestotaladdition1, territoriestotaladdition1Old);
 
                 BigInteger territorytotaladdition2 = BigInteger.Parse(territorytotal) + territoriesbuddytemp4;

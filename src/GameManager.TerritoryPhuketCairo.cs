@@ -39,8 +39,6 @@ public partial class GameManager : MonoBehaviour
             commonlabelterritoryvalues();
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")) == 10)
             {
-                BigInteger tem = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse("1"));
-                BigInteger tem1 = BigInteger.Multiply(tem, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")), BigInteger.Parse("200"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit23", tocompletebuiltin.ToString());
@@ -48,8 +46,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 PlayerPrefs.SetString("territoriesTotal23", levelsum1.ToString());
 
-                BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("200"));
-                BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
                 BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
@@ -75,8 +71,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")) == 40)
             {
-                BigInteger tem = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse("1"));
-                BigInteger tem1 = BigInteger.Multiply(tem, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")), BigInteger.Parse("200"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit23", tocompletebuiltin.ToString());
@@ -84,8 +78,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 PlayerPrefs.SetString("territoriesTotal23", levelsum1.ToString());
 
-                BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("200"));
-                BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
                 BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
@@ -111,8 +103,6 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")) == 80)
             {
 
-                BigInteger tem = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse("1"));
-                BigInteger tem1 = BigInteger.Multiply(tem, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")), BigInteger.Parse("160"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit23", tocompletebuiltin.ToString());
@@ -120,8 +110,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 PlayerPrefs.SetString("territoriesTotal23", levelsum1.ToString());
 
-                BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("160"));
-                BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
                 BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
@@ -147,8 +135,6 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")) == 100)
             {
 
-                BigInteger tem = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse("1"));
-                BigInteger tem1 = BigInteger.Multiply(tem, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
 
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")), BigInteger.Parse("200"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
@@ -157,8 +143,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")));
                 PlayerPrefs.SetString("territoriesTotal23", levelsum1.ToString());
 
-                BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("200"));
-                BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
                 BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
@@ -249,8 +233,6 @@ public partial class GameManager : MonoBehaviour
             commonlabelterritoryvalues();
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")) == 15)
             {
-                BigInteger tem = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse("1"));
-                BigInteger tem1 = BigInteger.Multiply(tem, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")), BigInteger.Parse("200"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit24", tocompletebuiltin.ToString());
@@ -258,8 +240,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 PlayerPrefs.SetString("territoriesTotal24", levelsum1.ToString());
 
-                BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("200"));
-                BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
                 BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
@@ -285,8 +265,6 @@ public partial class GameManager : MonoBehaviour
 
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")) == 50)
             {
-                BigInteger tem = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse("1"));
-                BigInteger tem1 = BigInteger.Multiply(tem, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")), BigInteger.Parse("300"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit24", tocompletebuiltin.ToString());
@@ -294,8 +272,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 PlayerPrefs.SetString("territoriesTotal24", levelsum1.ToString());
 
-                BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("300"));
-                BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
                 BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
@@ -321,8 +297,6 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")) == 70)
             {
 
-                BigInteger tem = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse("1"));
-                BigInteger tem1 = BigInteger.Multiply(tem, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")), BigInteger.Parse("110"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit24", tocompletebuiltin.ToString());
@@ -330,8 +304,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 PlayerPrefs.SetString("territoriesTotal24", levelsum1.ToString());
 
-                BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("110"));
-                BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
                 BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());
@@ -356,8 +328,6 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")) == 100)
             {
 
-                BigInteger tem = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse("1"));
-                BigInteger tem1 = BigInteger.Multiply(tem, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 BigInteger tocompletebuiltinmultiple = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")), BigInteger.Parse("600"));
                 BigInteger tocompletebuiltin = BigInteger.Divide(tocompletebuiltinmultiple, BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit24", tocompletebuiltin.ToString());
@@ -365,8 +335,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger levelsum1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")));
                 PlayerPrefs.SetString("territoriesTotal24", levelsum1.ToString());
 
-                BigInteger tempValue2 = BigInteger.Multiply(tem1, BigInteger.Parse("600"));
-                BigInteger tempValue3 = BigInteger.Divide(tempValue2, BigInteger.Parse("100"));
                 BigInteger tempValue4 = BigInteger.Subtract(levelsum1, levelsum1Old);
                 BigInteger temtoaltotal1 = BigInteger.Parse(territorytotal) + tempValue4;
                 PlayerPrefs.SetString("territorytotal", temtoaltotal1.ToString());

@@ -61,8 +61,6 @@ public partial class GameManager : MonoBehaviour
             commonlabelterritoryvalues();
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")) == 5)
             {
-                BigInteger temp4 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse("1"));
-                BigInteger bus2 = BigInteger.Multiply(temp4, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 // 150%
 
                 BigInteger bus3 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")), BigInteger.Parse("150"));
@@ -75,8 +73,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
-                BigInteger mul9 = BigInteger.Multiply(bus2, BigInteger.Parse("150"));
-                BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
                 BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
@@ -96,8 +92,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")) == 15)
             {
-                BigInteger temp5 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse("1"));
-                BigInteger bus3 = BigInteger.Multiply(temp5, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
 
                 //300 %
                 BigInteger bus4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")), BigInteger.Parse("300"));
@@ -108,8 +102,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
-                BigInteger mul9 = BigInteger.Multiply(bus3, BigInteger.Parse("300"));
-                BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
                 BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
@@ -129,8 +121,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")) == 25)
             {
-                BigInteger temp6 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse("1"));
-                BigInteger bus4 = BigInteger.Multiply(temp6, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
 
                 //200%
                 BigInteger bus5 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")), BigInteger.Parse("200"));
@@ -141,8 +131,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
-                BigInteger mul9 = BigInteger.Multiply(bus4, BigInteger.Parse("200"));
-                BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
                 BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
@@ -162,8 +150,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")) == 35)
             {
-                BigInteger temp7 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse("1"));
-                BigInteger bus5 = BigInteger.Multiply(temp7, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
 
                 //200%
                 BigInteger bus6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")), BigInteger.Parse("200"));
@@ -174,8 +160,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
-                BigInteger mul9 = BigInteger.Multiply(bus5, BigInteger.Parse("200"));
-                BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
                 BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
@@ -195,8 +179,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")) == 55)
             {
-                BigInteger temp8 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse("1"));
-                BigInteger bus7 = BigInteger.Multiply(temp8, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
 
                 //300%
                 BigInteger bus8 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")), BigInteger.Parse("300"));
@@ -207,8 +189,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
-                BigInteger mul9 = BigInteger.Multiply(bus7, BigInteger.Parse("300"));
-                BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
                 BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 
@@ -228,8 +208,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")) == 100)
             {
-                BigInteger temp9 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse("1"));
-                BigInteger bus9 = BigInteger.Multiply(temp9, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
 
                 //350%
                 BigInteger bus10 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")), BigInteger.Parse("350"));
@@ -240,8 +218,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger temptotal1 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel18")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")));
                 PlayerPrefs.SetString("territoriesTotal18", temptotal1.ToString());
 
-                BigInteger mul9 = BigInteger.Multiply(bus9, BigInteger.Parse("350"));
-                BigInteger div9 = BigInteger.Divide(mul9, BigInteger.Parse("100"));
 
                 BigInteger Pbenfit1 = BigInteger.Subtract(temptotal1, temptotal1Old);
 

@@ -46,8 +46,6 @@ public partial class GameManager : MonoBehaviour {
 			{
 				
 				if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel6")) == 10) {
-					BigInteger tem = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel6")), BigInteger.Parse ("1"));
-					BigInteger tem3 = BigInteger.Multiply (tem, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")));
 					BigInteger total3 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")), BigInteger.Parse ("200"));
 					BigInteger total4 = BigInteger.Divide (total3, BigInteger.Parse ("100"));
 					PlayerPrefs.SetString ("territoriesBenifit6", total4.ToString ());
@@ -58,8 +56,6 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("territoriesTotal6", temporary5.ToString ());
 
 
-					BigInteger temporarytest1110= BigInteger.Multiply (tem3, BigInteger.Parse ("200"));
-					BigInteger temporarytest2110 = BigInteger.Divide (temporarytest1110, BigInteger.Parse ("100"));
 					BigInteger temporarytest3110 = BigInteger.Subtract(temporary5, temporary5Old);
 					BigInteger temporarytest4110 = BigInteger.Parse (territorytotal) + temporarytest3110;
 					PlayerPrefs.SetString ("territorytotal", temporarytest4110.ToString ());
@@ -77,8 +73,6 @@ public partial class GameManager : MonoBehaviour {
 
 
 				if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel6")) == 25) {
-					BigInteger tem = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel6")), BigInteger.Parse ("1"));
-					BigInteger tem3 = BigInteger.Multiply (tem, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")));
 					BigInteger total3 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")), BigInteger.Parse ("200"));
 					BigInteger total4 = BigInteger.Divide (total3, BigInteger.Parse ("100"));
 					PlayerPrefs.SetString ("territoriesBenifit6", total4.ToString ());
@@ -88,8 +82,6 @@ public partial class GameManager : MonoBehaviour {
 
 					PlayerPrefs.SetString ("territoriesTotal6", temporary5.ToString ());
 
-					BigInteger temporarytest1= BigInteger.Multiply (tem3, BigInteger.Parse ("200"));
-					BigInteger temporarytest2 = BigInteger.Divide (temporarytest1, BigInteger.Parse ("100"));
 					BigInteger temporarytest3 = BigInteger.Subtract(temporary5, temporary5Old);
 					BigInteger temporarytest4 = BigInteger.Parse (territorytotal) + temporarytest3;
 					PlayerPrefs.SetString ("territorytotal", temporarytest4.ToString ());
@@ -106,8 +98,6 @@ public partial class GameManager : MonoBehaviour {
 
 				if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel6")) == 50) {
 
-					BigInteger tem = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel6")), BigInteger.Parse ("1"));
-					BigInteger tem3 = BigInteger.Multiply (tem, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")));
 					BigInteger total3 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")), BigInteger.Parse ("200"));
 					BigInteger total4 = BigInteger.Divide (total3, BigInteger.Parse ("100"));
 					PlayerPrefs.SetString ("territoriesBenifit6", total4.ToString ());
@@ -118,8 +108,6 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("territoriesTotal6", temporary5.ToString ());
 
 
-					BigInteger temporarytest1= BigInteger.Multiply (tem3, BigInteger.Parse ("200"));
-					BigInteger temporarytest2 = BigInteger.Divide (temporarytest1, BigInteger.Parse ("100"));
 					BigInteger temporarytest3 = BigInteger.Subtract(temporary5, temporary5Old);
 					BigInteger temporarytest4 = BigInteger.Parse (territorytotal) + temporarytest3;
 					PlayerPrefs.SetString ("territorytotal", temporarytest4.ToString ());
@@ -134,8 +122,6 @@ public partial class GameManager : MonoBehaviour {
 					StartCoroutine (raisePopupClose (3.0f));
 				}
 				if (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel6")) == 100) {
-					BigInteger tem = BigInteger.Subtract (BigInteger.Parse (PlayerPrefs.GetString ("territoriesLevel6")), BigInteger.Parse ("1"));
-					BigInteger tem3 = BigInteger.Multiply (tem, BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")));
 					BigInteger total3 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("territoriesBenifit6")), BigInteger.Parse ("200"));
 					BigInteger total4 = BigInteger.Divide (total3, BigInteger.Parse ("100"));
 					PlayerPrefs.SetString ("territoriesBenifit6", total4.ToString ());
@@ -146,8 +132,6 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("territoriesTotal6", temporary5.ToString ());
 
 
-					BigInteger temporarytest1= BigInteger.Multiply (tem3, BigInteger.Parse ("200"));
-					BigInteger temporarytest2 = BigInteger.Divide (temporarytest1, BigInteger.Parse ("100"));
 					BigInteger temporarytest3 = BigInteger.Subtract(temporary5, temporary5Old);
 					BigInteger temporarytest4 = BigInteger.Parse (territorytotal) + temporarytest3;
 					PlayerPrefs.SetString ("territorytotal", temporarytest4.ToString ());

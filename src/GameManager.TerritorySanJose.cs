@@ -73,8 +73,6 @@ public partial class GameManager : MonoBehaviour
             {
 
 
-                BigInteger calcu = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse("1"));
-                BigInteger re = BigInteger.Multiply(calcu, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
 
                 BigInteger t = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")), BigInteger.Parse("250"));
                 BigInteger x = BigInteger.Divide(t, BigInteger.Parse("100"));
@@ -86,8 +84,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("250"));
-                BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
                 BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
@@ -119,8 +115,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger calcu = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse("1"));
-                BigInteger re = BigInteger.Multiply(calcu, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
 
 
 
@@ -137,8 +131,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("200"));
-                BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
                 BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
@@ -172,8 +164,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger calcu = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse("1"));
-                BigInteger re = BigInteger.Multiply(calcu, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
 
 
 
@@ -190,8 +180,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("200"));
-                BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
                 BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
@@ -227,8 +215,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger calcu = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse("1"));
-                BigInteger re = BigInteger.Multiply(calcu, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
 
 
 
@@ -245,8 +231,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("200"));
-                BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
                 BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
@@ -286,8 +270,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger calcu = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse("1"));
-                BigInteger re = BigInteger.Multiply(calcu, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
 
 
 
@@ -304,8 +286,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("400"));
-                BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
                 BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
@@ -338,8 +318,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger calcu = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse("1"));
-                BigInteger re = BigInteger.Multiply(calcu, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
 
 
 
@@ -356,8 +334,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("200"));
-                BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
                 BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 
@@ -393,8 +369,6 @@ public partial class GameManager : MonoBehaviour
             {
 
 
-                BigInteger calcu = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel1")), BigInteger.Parse("1"));
-                BigInteger re = BigInteger.Multiply(calcu, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")));
 
 
                 BigInteger t = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")), BigInteger.Parse("600"));
@@ -407,8 +381,6 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                BigInteger m = BigInteger.Multiply(re, BigInteger.Parse("600"));
-                BigInteger d = BigInteger.Divide(m, BigInteger.Parse("100"));
                 BigInteger calcu1 = BigInteger.Subtract(totalbenifit1, totalbenifit1Old);
 
 

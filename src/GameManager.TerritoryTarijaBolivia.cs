@@ -42,8 +42,6 @@ public partial class GameManager : MonoBehaviour {
 			if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")) == 3)
 			{
 
-				BigInteger temp3 = (BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse("1")));
-				BigInteger temp6 = BigInteger.Multiply(temp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("140"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
@@ -51,8 +49,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
-				BigInteger  temp8 = temp6 * BigInteger.Parse("140");
-				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
 				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
@@ -70,8 +66,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 			if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")) == 20)
 			{
-				BigInteger temp3 = (BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse("1")));
-				BigInteger temp6 = BigInteger.Multiply(temp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("150"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
@@ -79,8 +73,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
-				BigInteger  temp8 = temp6 * BigInteger.Parse("150");
-				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
 				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
@@ -98,8 +90,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 			if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")) == 40)
 			{
-				BigInteger temp3 = (BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse("1")));
-				BigInteger temp6 = BigInteger.Multiply(temp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("150"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
@@ -107,8 +97,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
-				BigInteger  temp8 = temp6 * BigInteger.Parse("150");
-				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
 				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
@@ -126,8 +114,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 			if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")) == 60)
 			{
-				BigInteger temp3 = (BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse("1")));
-				BigInteger temp6 = BigInteger.Multiply(temp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("200"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
@@ -135,8 +121,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
-				BigInteger  temp8 = temp6 * BigInteger.Parse("200");
-				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
 				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
@@ -154,8 +138,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 			if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")) == 80)
 			{
-				BigInteger temp3 = (BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse("1")));
-				BigInteger temp6 = BigInteger.Multiply(temp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("200"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
@@ -163,8 +145,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
-				BigInteger  temp8 = temp6 * BigInteger.Parse("200");
-				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
 				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 
@@ -182,8 +162,6 @@ public partial class GameManager : MonoBehaviour {
 			}
 			if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")) == 100)
 			{
-				BigInteger temp3 = (BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse("1")));
-				BigInteger temp6 = BigInteger.Multiply(temp3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				BigInteger temp4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")), BigInteger.Parse("400"));
 				BigInteger temp5 = BigInteger.Divide(temp4, BigInteger.Parse("100"));
 				PlayerPrefs.SetString("territoriesBenifit15", temp5.ToString());
@@ -191,8 +169,6 @@ public partial class GameManager : MonoBehaviour {
 				BigInteger  temp7 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel15")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")));
 				PlayerPrefs.SetString("territoriesTotal15", temp7.ToString());
 
-				BigInteger  temp8 = temp6 * BigInteger.Parse("400");
-				BigInteger temp9 = BigInteger.Divide(temp8, BigInteger.Parse("100"));
 				BigInteger temp10 = BigInteger.Subtract(temp7, temp7Old);
 				BigInteger temp11 = (BigInteger.Parse(territorytotal) + temp10);
 

@@ -39,16 +39,12 @@ commonlabelterritoryvalues();
      
       if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")) == 10)
                         {
-BigInteger bitempterritorytenbenifit1 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")), BigInteger.Parse("1"));
-      BigInteger multiplytwo1 = BigInteger.Multiply(bitempterritorytenbenifit1, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")));
       BigInteger countPercent4 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")), BigInteger.Parse("200"));
       BigInteger countPercent5 = BigInteger.Divide(countPercent4, BigInteger.Parse("100"));
       PlayerPrefs.SetString("territoriesBenifit19", countPercent5.ToString());
       BigInteger territorytotaltmp11Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal19"));
       BigInteger territorytotaltmp11 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")));
                             PlayerPrefs.SetString("territoriesTotal19", territorytotaltmp11.ToString());
-      BigInteger max2 = BigInteger.Multiply(multiplytwo1, BigInteger.Parse("200"));
-      BigInteger max3 = BigInteger.Divide(max2, BigInteger.Parse("100"));
       BigInteger max4 = BigInteger.Subtract(territorytotaltmp11, territorytotaltmp11Old);
       BigInteger finalResult2 = BigInteger.Parse(territorytotal) + max4;
                             PlayerPrefs.SetString("territorytotal", finalResult2.ToString());
@@ -65,16 +61,12 @@ BigInteger bitempterritorytenbenifit1 = BigInteger.Subtract(BigInteger.Parse(Pla
                         }
       if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")) == 25)
                         {
-BigInteger bitempterritorytenbenifit2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")), BigInteger.Parse("1"));
-      BigInteger multiplytwo2 = BigInteger.Multiply(bitempterritorytenbenifit2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")));
       BigInteger countPercent6 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")), BigInteger.Parse("200"));
       BigInteger countPercent7 = BigInteger.Divide(countPercent6, BigInteger.Parse("100"));
       PlayerPrefs.SetString("territoriesBenifit19", countPercent7.ToString());
       BigInteger territorytotaltmp12Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal19"));
       BigInteger territorytotaltmp12 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")));
                             PlayerPrefs.SetString("territoriesTotal19", territorytotaltmp12.ToString());
-      BigInteger max5 = BigInteger.Multiply(multiplytwo2, BigInteger.Parse("200"));
-      BigInteger max6 = BigInteger.Divide(max5, BigInteger.Parse("100"));
       BigInteger max7 = BigInteger.Subtract(territorytotaltmp12, territorytotaltmp12Old);
       BigInteger finalResult3 = BigInteger.Parse(territorytotal) + max7;
                             PlayerPrefs.SetString("territorytotal", finalResult3.ToString());
@@ -91,16 +83,12 @@ BigInteger bitempterritorytenbenifit2 = BigInteger.Subtract(BigInteger.Parse(Pla
                         }
       if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")) == 55)
                         {
-BigInteger bitempterritorytenbenifit3 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")), BigInteger.Parse("1"));
-      BigInteger multiplytwo3 = BigInteger.Multiply(bitempterritorytenbenifit3, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")));
       BigInteger countPercent8 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")), BigInteger.Parse("300"));
       BigInteger countPercent9 = BigInteger.Divide(countPercent8, BigInteger.Parse("100"));
       PlayerPrefs.SetString("territoriesBenifit19", countPercent9.ToString());
       BigInteger territorytotaltmp13Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal19"));
       BigInteger territorytotaltmp13 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")));
                             PlayerPrefs.SetString("territoriesTotal19", territorytotaltmp13.ToString());
-      BigInteger max8 = BigInteger.Multiply(multiplytwo3, BigInteger.Parse("300"));
-      BigInteger max9 = BigInteger.Divide(max8, BigInteger.Parse("100"));
       BigInteger max10 = BigInteger.Subtract(territorytotaltmp13, territorytotaltmp13Old);
       BigInteger finalResult4 = BigInteger.Parse(territorytotal) + max10;
                             PlayerPrefs.SetString("territorytotal", finalResult4.ToString());
@@ -117,16 +105,12 @@ BigInteger bitempterritorytenbenifit3 = BigInteger.Subtract(BigInteger.Parse(Pla
                         }
       if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")) == 60)
                         {
-BigInteger bitempterritorytenbenifit4 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")), BigInteger.Parse("1"));
-      BigInteger multiplytwo4 = BigInteger.Multiply(bitempterritorytenbenifit4, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")));
       BigInteger countPercent10 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")), BigInteger.Parse("250"));
       BigInteger countPercent11 = BigInteger.Divide(countPercent10, BigInteger.Parse("100"));
       PlayerPrefs.SetString("territoriesBenifit19", countPercent11.ToString());
       BigInteger territorytotaltmp15Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal19"));
       BigInteger territorytotaltmp15 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")));
                             PlayerPrefs.SetString("territoriesTotal19", territorytotaltmp15.ToString());
-      BigInteger max14 = BigInteger.Multiply(multiplytwo4, BigInteger.Parse("250"));
-      BigInteger max15 = BigInteger.Divide(max14, BigInteger.Parse("100"));
       BigInteger max16 = BigInteger.Subtract(territorytotaltmp15, territorytotaltmp15Old);
       BigInteger finalResult5 = BigInteger.Parse(territorytotal) + max16;
                             PlayerPrefs.SetString("territorytotal", finalResult5.ToString());
@@ -143,16 +127,12 @@ BigInteger bitempterritorytenbenifit4 = BigInteger.Subtract(BigInteger.Parse(Pla
                         }
       if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")) == 100)
                         {
-BigInteger bitempterritorytenbenifit5 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")), BigInteger.Parse("1"));
-      BigInteger multiplytwo5 = BigInteger.Multiply(bitempterritorytenbenifit5, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")));
       BigInteger countPercent12 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")), BigInteger.Parse("170"));
       BigInteger countPercent13 = BigInteger.Divide(countPercent12, BigInteger.Parse("100"));
       PlayerPrefs.SetString("territoriesBenifit19", countPercent13.ToString());
       BigInteger territorytotaltmp16Old = BigInteger.Parse(PlayerPrefs.GetString("territoriesTotal19"));
       BigInteger territorytotaltmp16 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel19")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")));
                             PlayerPrefs.SetString("territoriesTotal19", territorytotaltmp16.ToString());
-      BigInteger max17 = BigInteger.Multiply(multiplytwo5, BigInteger.Parse("170"));
-      BigInteger max18 = BigInteger.Divide(max17, BigInteger.Parse("100"));
       BigInteger max19 = BigInteger.Subtract(territorytotaltmp16, territorytotaltmp16Old);
       BigInteger finalResult6 = BigInteger.Parse(territorytotal) + max19;
                             PlayerPrefs.SetString("territorytotal", finalResult6.ToString());

@@ -68,8 +68,6 @@ public partial class GameManager : MonoBehaviour
 
             if (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")) == 10)
             {
-                BigInteger raiseLevelTen = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger raiseTotal = System.Numerics.BigInteger.Multiply(raiseLevelTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 BigInteger raiseByTenPercent = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")), System.Numerics.BigInteger.Parse("400"));
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
@@ -78,8 +76,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
-                BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("400"));
-                BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
                 BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
@@ -98,8 +94,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")) == 25)
             {
-                BigInteger raiseLevelTen = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger raiseTotal = System.Numerics.BigInteger.Multiply(raiseLevelTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 BigInteger raiseByTenPercent = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")), System.Numerics.BigInteger.Parse("100"));
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
@@ -108,8 +102,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
-                BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("100"));
-                BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
                 BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
@@ -128,8 +120,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")) == 50)
             {
-                BigInteger raiseLevelTen = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger raiseTotal = System.Numerics.BigInteger.Multiply(raiseLevelTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 BigInteger raiseByTenPercent = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")), System.Numerics.BigInteger.Parse("100"));
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
@@ -138,8 +128,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
-                BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("100"));
-                BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
                 BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
@@ -158,8 +146,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")) == 70)
             {
-                BigInteger raiseLevelTen = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger raiseTotal = System.Numerics.BigInteger.Multiply(raiseLevelTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 BigInteger raiseByTenPercent = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")), System.Numerics.BigInteger.Parse("200"));
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
@@ -168,8 +154,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
-                BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("200"));
-                BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
                 BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
@@ -188,8 +172,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")) == 90)
             {
-                BigInteger raiseLevelTen = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger raiseTotal = System.Numerics.BigInteger.Multiply(raiseLevelTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 BigInteger raiseByTenPercent = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")), System.Numerics.BigInteger.Parse("300"));
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
@@ -198,8 +180,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
-                BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("300"));
-                BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
                 BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());
@@ -218,8 +198,6 @@ public partial class GameManager : MonoBehaviour
             }
             if (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")) == 100)
             {
-                BigInteger raiseLevelTen = System.Numerics.BigInteger.Subtract(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse("1"));
-                BigInteger raiseTotal = System.Numerics.BigInteger.Multiply(raiseLevelTen, System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 BigInteger raiseByTenPercent = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")), System.Numerics.BigInteger.Parse("200"));
                 BigInteger raiseByTen = System.Numerics.BigInteger.Divide(raiseByTenPercent, System.Numerics.BigInteger.Parse("100"));
                 PlayerPrefs.SetString("territoriesBenifit5", raiseByTen.ToString());
@@ -228,8 +206,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger tempRaiseTotal = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel5")), System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")));
                 PlayerPrefs.SetString("territoriesTotal5", tempRaiseTotal.ToString());
 
-                BigInteger getTerritoryTotalTenPercent = System.Numerics.BigInteger.Multiply(raiseTotal, System.Numerics.BigInteger.Parse("200"));
-                BigInteger getTerritoryTotalTen = System.Numerics.BigInteger.Divide(getTerritoryTotalTenPercent, System.Numerics.BigInteger.Parse("100"));
                 BigInteger tempTerritoryTotal = System.Numerics.BigInteger.Subtract(tempRaiseTotal, tempRaiseTotalOld);
                 BigInteger territoryToalRaise = System.Numerics.BigInteger.Parse(territorytotal) + tempTerritoryTotal;
                 PlayerPrefs.SetString("territorytotal", territoryToalRaise.ToString());

@@ -60,8 +60,6 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")) == 10)
             {
 
-                var benifitlvlCountExponent13 = BigInteger.Subtract((BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27"))), BigInteger.Parse("1"));
-                var benifitlvlmultiplication13 = BigInteger.Multiply(benifitlvlCountExponent13, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 var benifitlvlmultiplication14 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")), BigInteger.Parse("200"));
                 var benifitremainder13 = BigInteger.Divide(benifitlvlmultiplication14, (BigInteger.Parse("100")));
                 PlayerPrefs.SetString("territoriesBenifit27", benifitremainder13.ToString());
@@ -70,8 +68,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotalLastvalue11 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 PlayerPrefs.SetString("territoriesTotal27", territoriestotalLastvalue11.ToString());
 
-                var benifitlvlmultiplication19 = BigInteger.Multiply(benifitlvlmultiplication13, BigInteger.Parse("200"));
-                var benifitremainder19 = BigInteger.Divide(benifitlvlmultiplication19, (BigInteger.Parse("100")));
                 var benifitlvlsubtraction17 = BigInteger.Subtract(territoriestotalLastvalue11, territoriestotalLastvalue11Old);
                 BigInteger territoriestotal = BigInteger.Parse(territorytotal) + benifitlvlsubtraction17;
                 PlayerPrefs.SetString("territorytotal", territoriestotal.ToString());
@@ -93,8 +89,6 @@ public partial class GameManager : MonoBehaviour
             //level 25
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")) == 25)
             {
-                var benifitlvlCountExponent23 = BigInteger.Subtract((BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27"))), BigInteger.Parse("1"));
-                var benifitlvlmultiplication23 = BigInteger.Multiply(benifitlvlCountExponent23, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 var benifitlvlmultiplication24 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")), BigInteger.Parse("300"));
                 var benifitremainder23 = BigInteger.Divide(benifitlvlmultiplication24, (BigInteger.Parse("100")));
                 PlayerPrefs.SetString("territoriesBenifit27", benifitremainder23.ToString());
@@ -102,8 +96,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotalLastvalue21 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 PlayerPrefs.SetString("territoriesTotal27", territoriestotalLastvalue21.ToString());
 
-                var benifitlvlmultiplication29 = BigInteger.Multiply(benifitlvlmultiplication23, BigInteger.Parse("300"));
-                var benifitremainder29 = BigInteger.Divide(benifitlvlmultiplication29, (BigInteger.Parse("100")));
                 var benifitlvlsubtraction27 = BigInteger.Subtract(territoriestotalLastvalue21, territoriestotalLastvalue21Old);
                 BigInteger territoriestotal = BigInteger.Parse(territorytotal) + benifitlvlsubtraction27;
                 PlayerPrefs.SetString("territorytotal", territoriestotal.ToString());
@@ -125,8 +117,6 @@ public partial class GameManager : MonoBehaviour
             //level55
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")) == 55)
             {
-                var benifitlvlCountExponent33 = BigInteger.Subtract((BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27"))), BigInteger.Parse("1"));
-                var benifitlvlmultiplication33 = BigInteger.Multiply(benifitlvlCountExponent33, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 var benifitlvlmultiplication34 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")), BigInteger.Parse("200"));
                 var benifitremainder33 = BigInteger.Divide(benifitlvlmultiplication34, (BigInteger.Parse("100")));
                 PlayerPrefs.SetString("territoriesBenifit27", benifitremainder33.ToString());
@@ -134,8 +124,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotalLastvalue31 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 PlayerPrefs.SetString("territoriesTotal27", territoriestotalLastvalue31.ToString());
 
-                var benifitlvlmultiplication39 = BigInteger.Multiply(benifitlvlmultiplication33, BigInteger.Parse("200"));
-                var benifitremainder39 = BigInteger.Divide(benifitlvlmultiplication39, (BigInteger.Parse("100")));
                 var benifitlvlsubtraction37 = BigInteger.Subtract(territoriestotalLastvalue31, territoriestotalLastvalue31Old);
                 BigInteger territoriestotal = BigInteger.Parse(territorytotal) + benifitlvlsubtraction37;
                 PlayerPrefs.SetString("territorytotal", territoriestotal.ToString());
@@ -157,8 +145,6 @@ public partial class GameManager : MonoBehaviour
             //level66
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")) == 66)
             {
-                var benifitlvlCountExponent43 = BigInteger.Subtract((BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27"))), BigInteger.Parse("1"));
-                var benifitlvlmultiplication43 = BigInteger.Multiply(benifitlvlCountExponent43, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 var benifitlvlmultiplication44 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")), BigInteger.Parse("300"));
                 var benifitremainder43 = BigInteger.Divide(benifitlvlmultiplication44, (BigInteger.Parse("100")));
                 PlayerPrefs.SetString("territoriesBenifit27", benifitremainder43.ToString());
@@ -166,8 +152,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotalLastvalue41 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 PlayerPrefs.SetString("territoriesTotal27", territoriestotalLastvalue41.ToString());
 
-                var benifitlvlmultiplication49 = BigInteger.Multiply(benifitlvlmultiplication43, BigInteger.Parse("300"));
-                var benifitremainder49 = BigInteger.Divide(benifitlvlmultiplication49, (BigInteger.Parse("100")));
                 var benifitlvlsubtraction47 = BigInteger.Subtract(territoriestotalLastvalue41, territoriestotalLastvalue41Old);
                 BigInteger territoriestotal = BigInteger.Parse(territorytotal) + benifitlvlsubtraction47;
                 PlayerPrefs.SetString("territorytotal", territoriestotal.ToString());
@@ -189,8 +173,6 @@ public partial class GameManager : MonoBehaviour
             //level100
             if (BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")) == 100)
             {
-                var benifitlvlCountExponent53 = BigInteger.Subtract((BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27"))), BigInteger.Parse("1"));
-                var benifitlvlmultiplication53 = BigInteger.Multiply(benifitlvlCountExponent53, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 var benifitlvlmultiplication54 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")), BigInteger.Parse("120"));
                 var benifitremainder53 = BigInteger.Divide(benifitlvlmultiplication54, (BigInteger.Parse("100")));
                 PlayerPrefs.SetString("territoriesBenifit27", benifitremainder53.ToString());
@@ -198,8 +180,6 @@ public partial class GameManager : MonoBehaviour
                 BigInteger territoriestotalLastvalue51 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")), BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")));
                 PlayerPrefs.SetString("territoriesTotal27", territoriestotalLastvalue51.ToString());
 
-                var benifitlvlmultiplication59 = BigInteger.Multiply(benifitlvlmultiplication53, BigInteger.Parse("120"));
-                var benifitremainder59 = BigInteger.Divide(benifitlvlmultiplication59, (BigInteger.Parse("100")));
                 var benifitlvlsubtraction57 = BigInteger.Subtract(territoriestotalLastvalue51, territoriestotalLastvalue51Old);
                 BigInteger territoriestotal = BigInteger.Parse(territorytotal) + benifitlvlsubtraction57;
                 PlayerPrefs.SetString("territorytotal", territoriestotal.ToString());

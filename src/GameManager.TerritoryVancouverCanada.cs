@@ -62,8 +62,6 @@ public partial class GameManager : MonoBehaviour
             {
 
 
-                BigInteger territoriesLevelupdown = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse("1"));
-                BigInteger Rlevel = BigInteger.Multiply(territoriesLevelupdown, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
 
                 BigInteger BenifitRaisepercentage = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")), BigInteger.Parse("150"));
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
@@ -75,8 +73,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal7", att3.ToString());
 
 
-                BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel, BigInteger.Parse("150"));
-                BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
                 BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att3, att3Old);
 
@@ -104,8 +100,6 @@ public partial class GameManager : MonoBehaviour
             {
 
 
-                BigInteger territoriesLevelupdown2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse("1"));
-                BigInteger Rlevel2 = BigInteger.Multiply(territoriesLevelupdown2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
 
                 BigInteger BenifitRaisepercentage = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")), BigInteger.Parse("150"));
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
@@ -116,8 +110,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal7", att4.ToString());
 
 
-                BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel2, BigInteger.Parse("150"));
-                BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
                 BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att4, att4Old);
 
@@ -145,8 +137,6 @@ public partial class GameManager : MonoBehaviour
             {
 
 
-                BigInteger territoriesLevelupdown2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse("1"));
-                BigInteger Rlevel2 = BigInteger.Multiply(territoriesLevelupdown2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
 
                 BigInteger BenifitRaisepercentage = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")), BigInteger.Parse("200"));
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
@@ -157,8 +147,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal7", att4.ToString());
 
 
-                BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel2, BigInteger.Parse("200"));
-                BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
                 BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att4, att4Old);
 
@@ -185,8 +173,6 @@ public partial class GameManager : MonoBehaviour
             {
 
 
-                BigInteger territoriesLevelupdown2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse("1"));
-                BigInteger Rlevel2 = BigInteger.Multiply(territoriesLevelupdown2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
 
                 BigInteger BenifitRaisepercentage = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")), BigInteger.Parse("400"));
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
@@ -197,8 +183,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal7", att4.ToString());
 
 
-                BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel2, BigInteger.Parse("400"));
-                BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
                 BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att4, att4Old);
 
@@ -225,8 +209,6 @@ public partial class GameManager : MonoBehaviour
             {
 
 
-                BigInteger territoriesLevelupdown2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse("1"));
-                BigInteger Rlevel2 = BigInteger.Multiply(territoriesLevelupdown2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
 
                 BigInteger BenifitRaisepercentage = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")), BigInteger.Parse("130"));
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
@@ -237,8 +219,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal7", att4.ToString());
 
 
-                BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel2, BigInteger.Parse("130"));
-                BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
                 BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att4, att4Old);
 
@@ -264,8 +244,6 @@ public partial class GameManager : MonoBehaviour
             {
 
 
-                BigInteger territoriesLevelupdown2 = BigInteger.Subtract(BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel7")), BigInteger.Parse("1"));
-                BigInteger Rlevel2 = BigInteger.Multiply(territoriesLevelupdown2, BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")));
 
                 BigInteger BenifitRaisepercentage = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")), BigInteger.Parse("300"));
                 BigInteger Benifitpercentage = BigInteger.Divide(BenifitRaisepercentage, BigInteger.Parse("100"));
@@ -276,8 +254,6 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString("territoriesTotal7", att4.ToString());
 
 
-                BigInteger Rlevel150prcentage = BigInteger.Multiply(Rlevel2, BigInteger.Parse("300"));
-                BigInteger Rlevel150prcentage2 = BigInteger.Divide(Rlevel150prcentage, BigInteger.Parse("100"));
 
                 BigInteger Rlevel150prcentage150 = BigInteger.Subtract(att4, att4Old);
 
