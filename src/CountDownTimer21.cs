@@ -11,6 +11,7 @@ public class CountDownTimer21 : MonoBehaviour
     DateTime oldDate;
     int value;
     public bool activatetimer;
+    private bool resumeFromPause = true;
     public int counterValue = 20;
     public UILabel storeVideoLabel;
 	public GameObject active;
@@ -78,6 +79,7 @@ deactive.SetActive(true);
 
         if (isGamePause)
         {
+            resumeFromPause = true;
             GoToMinimize();
         }
 
@@ -89,8 +91,9 @@ deactive.SetActive(true);
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromPause)
         {
+            resumeFromPause = false;
 
             GoToMaximize();
         }
@@ -104,7 +107,6 @@ deactive.SetActive(true);
         yield return new WaitForSeconds(1);
         counterValue -= 1;
         PlayerPrefs.SetInt("blackmarket5timer", counterValue);
-        GoToMinimize();
         StartCoroutine("StartCounter");
     }
 
